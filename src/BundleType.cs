@@ -1,0 +1,10 @@
+/// <summary>
+/// Bundle kinds.
+/// </summary>
+public enum BundleType
+{
+    iBundle,
+    eBundle,
+    bBundle,
+    sBundle
+}

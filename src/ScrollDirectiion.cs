@@ -1,0 +1,8 @@
+/// <summary>
+/// Horizontal scroll direction.
+/// </summary>
+public enum ScrollDirectiion
+{
+	Left,
+	Right,
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Values are explicit so stored numbers keep their meaning.
+/// </summary>
+public enum SlotState
+{
+	none = 0,
+	researching = 1,
+	maxed = 2
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Soft currency kinds.
+/// </summary>
+public enum SoftCurrencyType
+{
+    Bucks,
+    GoldBars,
+    InstantKarma,
+	SpinTokens
+}
