@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using CoinParty.General;
 
 /// <summary>
 /// This provides access to high-level application behaviour, like starting or

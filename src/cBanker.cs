@@ -1,3 +1,4 @@
+using CoinParty.General;
 using Debug = DebugUtility.Debug;
 
 /// <summary>

@@ -3,6 +3,7 @@ using DebugUtility;
 using UnityEngine;
 using GameConstant;
 using Assets;
+using CoinParty.General;
 using Debug = DebugUtility.Debug;
 
 public static class cShop

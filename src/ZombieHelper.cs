@@ -1,0 +1,10 @@
+/// <summary>
+/// State of the zombie sequence.
+/// </summary>
+public static class ZombieHelper
+{
+    /// <summary>
+    /// True while the zombie death animation or the surprise sequence runs.
+    /// </summary>
+    public static bool busy = false;
+}

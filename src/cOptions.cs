@@ -1,0 +1,9 @@
+/// <summary>
+/// The options screen.
+/// </summary>
+public static class cOptions
+{
+    public static void Initialize()
+    {
+    }
+}

@@ -1,0 +1,38 @@
+using System.IO;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using UnityEngine;
+
+/// <summary>
+/// Reads the economy file into gEconomy.
+/// </summary>
+public static class cSettingsLoader
+{
+    /// <summary>
+    /// Loads the economy file given to the game at launch: each section of the file fills the
+    /// settings model of the same name.
+    /// </summary>
+    public static void LoadEconomy(TextAsset economyData)
+    {
+        XDocument doc = XDocument.Parse(economyData.text);
+        gEconomy.generalSettings = ReadSection<mGeneralSettings>(doc, "generalSettings");
+    }
+
+    /// <summary>
+    /// Reads one section; a missing section gives the model's defaults.
+    /// </summary>
+    private static T ReadSection<T>(XDocument doc, string section) where T : new()
+    {
+        XElement element = doc.Root.Element(section);
+        if (element == null)
+        {
+            Debug.LogWarning("Economy file has no " + section + " section");
+            return new T();
+        }
+        XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(section));
+        using (StringReader reader = new StringReader(element.ToString()))
+        {
+            return (T)serializer.Deserialize(reader);
+        }
+    }
+}

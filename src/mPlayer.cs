@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Core saved player data.
+/// </summary>
+[Serializable]
+public class mPlayer
+{
+}

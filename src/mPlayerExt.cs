@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Extra saved player data.
+/// </summary>
+[Serializable]
+public class mPlayerExt
+{
+}

@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Prizes the player has collected.
+/// </summary>
+[Serializable]
+public class mStoredPrizes
+{
+}
