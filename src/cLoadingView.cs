@@ -1,13 +1,25 @@
+using UnityEngine;
+
 /// <summary>
-/// The loading overlay shown between screens.
+/// The loading overlay shown between screens, the scene object named "LoadingView".
 /// </summary>
 public static class cLoadingView
 {
+    private static GameObject view;
+
+    /// <summary>
+    /// Finds the overlay, which stays up while the first screen loads.
+    /// </summary>
     public static void Init()
     {
+        view = GameObject.Find("LoadingView");
     }
 
+    /// <summary>
+    /// Takes the overlay down once a screen is ready.
+    /// </summary>
     public static void Hide()
     {
+        NGUITools.SetActive(view, false);
     }
 }

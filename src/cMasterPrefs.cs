@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
+using UnityEngine;
 
 /// <summary>
 /// The saved player record: balances, progress, settings and downloaded keys.
@@ -11,7 +14,7 @@ public class cMasterPrefs
     private static cMasterPrefs instance;
 
     /// <summary>
-    /// The record in use, created on first access.
+    /// The record in use, loaded from the saved file on first access.
     /// </summary>
     public static cMasterPrefs Instance
     {
@@ -19,7 +22,7 @@ public class cMasterPrefs
         {
             if (instance == null)
             {
-                instance = new cMasterPrefs();
+                instance = Load();
             }
             return instance;
         }
@@ -99,19 +102,62 @@ public class cMasterPrefs
     #endregion
 
     #region Storage
+    private const string kFileName = "MasterPrefs.json";
+
     /// <summary>
     /// True once the older saved format has been converted into this record.
     /// </summary>
-    public bool HaveOldPrefsConvertedToMaster()
+    public bool OldPrefsConverted { get; set; }
+
+    /// <summary>
+    /// Coins lying on the table when the record was last written.
+    /// </summary>
+    public int TableCoins { get; set; }
+
+    private static string FilePath
     {
-        return false;
+        get { return Path.Combine(Application.persistentDataPath, kFileName); }
     }
 
     /// <summary>
-    /// Copies the values loaded by cPlayerPrefs into this record.
+    /// The saved record, or a new one when nothing is saved yet.
+    /// </summary>
+    private static cMasterPrefs Load()
+    {
+        if (!File.Exists(FilePath))
+        {
+            return new cMasterPrefs();
+        }
+        return JsonConvert.DeserializeObject<cMasterPrefs>(File.ReadAllText(FilePath));
+    }
+
+    public bool HaveOldPrefsConvertedToMaster()
+    {
+        return OldPrefsConverted;
+    }
+
+    /// <summary>
+    /// Copies the values loaded by cPlayerPrefs into this record; with no older save the balances
+    /// start from the economy's general settings.
     /// </summary>
     public void ConvertOldPrefsToToMaster()
     {
+        if (cPlayerPrefs.found)
+        {
+            Coins = cPlayerPrefs.coins;
+            Dollars = cPlayerPrefs.dollars;
+            GoldBars = cPlayerPrefs.goldBars;
+            SpinTokens = cPlayerPrefs.spinTokens;
+            InstantKarmaCount = cPlayerPrefs.potions;
+            Level = cPlayerPrefs.level;
+        }
+        else
+        {
+            Coins = gEconomy.generalSettings.defaultCoins;
+            Dollars = gEconomy.generalSettings.defaultDollars;
+            Level = 1;
+        }
+        OldPrefsConverted = true;
     }
 
     /// <summary>
@@ -119,6 +165,7 @@ public class cMasterPrefs
     /// </summary>
     public void CopyTableItemsToPrefsData()
     {
+        TableCoins = cData.GetTableCoinsCount();
     }
 
     /// <summary>
@@ -126,6 +173,7 @@ public class cMasterPrefs
     /// </summary>
     public void WriteToDisk()
     {
+        File.WriteAllText(FilePath, JsonConvert.SerializeObject(this, Formatting.Indented));
     }
     #endregion
 }
