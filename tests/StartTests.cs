@@ -39,6 +39,7 @@ public class StartTests
 		Assert.Equal("SceneJungle", Engine.LoadedLevel);
 		Assert.Equal(1, cMasterPrefs.Instance.SessionNumber);
 		Assert.Equal(new[] { "FTUE:Start", "Tutorial:Start", "Platform" }, EventNames().Take(3));
+		Assert.Equal("Google", cAnalytics.events[2].Value["platform"]);
 		Assert.Equal(gEconomy.generalSettings.defaultCoins, cMasterPrefs.Instance.Coins);
 		pAudioReferences audio = GameObject.Find("AudioReferences").GetComponent<pAudioReferences>();
 		Assert.True(audio.BGMusicOcean.gameObject.activeSelf);
