@@ -1,43 +1,50 @@
 namespace CoinParty.General
 {
     /// <summary>
-    /// Server addresses that change at run time: the environment chosen at start and the fallback
-    /// address from the common settings. They start from the global gConstants' live URLs.
+    /// The server settings that change at run time, under the namespace the start scene and the
+    /// common settings use: the same values as the global gConstants holds.
     /// </summary>
     public static class gConstants
     {
-        #region Environment
         /// <summary>
         /// A BuildEnvironment value as an int; set by the start scene.
         /// </summary>
-        public static int BUILD_ENVIRONMENT_ID = (int)BuildEnvironment.Live;
-        #endregion
+        public static int BUILD_ENVIRONMENT_ID
+        {
+            get { return global::gConstants.BUILD_ENVIRONMENT_ID; }
+            set { global::gConstants.BUILD_ENVIRONMENT_ID = value; }
+        }
 
         #region Server URLs
-        /// <summary>
-        /// Base address of the game's server, ending in "/".
-        /// </summary>
-        public static string BASE_URL = global::gConstants.LIVE_URL;
+        public static string BASE_URL
+        {
+            get { return global::gConstants.BASE_URL; }
+            set { global::gConstants.BASE_URL = value; }
+        }
 
-        /// <summary>
-        /// User service address.
-        /// </summary>
-        public static string SERVER_URL_USER = BASE_URL + "us/";
+        public static string SERVER_URL_USER
+        {
+            get { return global::gConstants.SERVER_URL_USER; }
+            set { global::gConstants.SERVER_URL_USER = value; }
+        }
 
-        /// <summary>
-        /// Purchase verification address.
-        /// </summary>
-        public static string SERVER_URL_IAP = global::gConstants.IAP_VERIFICATION_URL;
+        public static string SERVER_URL_IAP
+        {
+            get { return global::gConstants.SERVER_URL_IAP; }
+            set { global::gConstants.SERVER_URL_IAP = value; }
+        }
 
-        /// <summary>
-        /// Purchase submission address.
-        /// </summary>
-        public static string SERVER_URL_IAP_SUBMISSION = global::gConstants.IAP_SUBMISSION_URL;
+        public static string SERVER_URL_IAP_SUBMISSION
+        {
+            get { return global::gConstants.SERVER_URL_IAP_SUBMISSION; }
+            set { global::gConstants.SERVER_URL_IAP_SUBMISSION = value; }
+        }
 
-        /// <summary>
-        /// Address that stores the device's push token.
-        /// </summary>
-        public static string SEND_DEVICE_TOKEN_URL = BASE_URL + "notificationsetting/save_device_token";
+        public static string SEND_DEVICE_TOKEN_URL
+        {
+            get { return global::gConstants.SEND_DEVICE_TOKEN_URL; }
+            set { global::gConstants.SEND_DEVICE_TOKEN_URL = value; }
+        }
         #endregion
     }
 }

@@ -71,7 +71,7 @@ public class StartTests
 	[Fact]
 	public void DebugBuildWaitsForTheChosenEnvironment()
 	{
-		TestGame.Reset(typeof(CoinParty.General.gConstants));
+		TestGame.Reset(typeof(gConstants));
 		Engine.IsDebugBuild = true;
 		GameScenes.Register();
 		Engine.Scenes["SceneLoading"] = () => { };
