@@ -73,6 +73,7 @@ public class StartTests
 	{
 		TestGame.Reset(typeof(gConstants));
 		Engine.IsDebugBuild = true;
+		gConstants.BUILD_ENVIRONMENT_ID = (int)BuildEnvironment.Live;
 		GameScenes.Register();
 		Engine.Scenes["SceneLoading"] = () => { };
 		Engine.LoadScene(Program.FirstScene);
