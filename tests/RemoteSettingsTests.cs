@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection.Emit;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using UnityEngine;
+using Xunit;
+using Urls = CoinParty.General.gConstants;
+
+public class RemoteSettingsTests
+{
+	#region helpers
+	/// <summary>A server on a free loopback port: serves a path -> body map (404 otherwise) and
+	/// records each request as "METHOD path body"; the engine's requests go to it.</summary>
+	private sealed class LocalServer : IDisposable
+	{
+		public readonly List<string> requests = new List<string>();
+		private readonly Dictionary<string, string> files;
+		private readonly HttpListener listener = new HttpListener();
+
+		public LocalServer(Dictionary<string, string> files)
+		{
+			this.files = files;
+			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+			listener.Start();
+			Engine.ServerUrl = "http://127.0.0.1:" + port;
+			Task.Run(Serve);
+		}
+
+		private async Task Serve()
+		{
+			while (true)
+			{
+				HttpListenerContext c;
+				try { c = await listener.GetContextAsync(); }
+				catch (Exception) { return; }
+				string path = c.Request.Url.AbsolutePath;
+				lock (requests)
+					requests.Add(c.Request.HttpMethod + " " + path + " " + new StreamReader(c.Request.InputStream).ReadToEnd());
+				string body;
+				c.Response.StatusCode = files.TryGetValue(path, out body) ? 200 : 404;
+				byte[] bytes = Encoding.UTF8.GetBytes(body ?? "");
+				c.Response.OutputStream.Write(bytes, 0, bytes.Length);
+				c.Response.Close();
+			}
+		}
+
+		public string[] Requests()
+		{
+			lock (requests)
+				return requests.ToArray();
+		}
+
+		public void Dispose()
+		{
+			listener.Close();
+			Engine.ServerUrl = null;
+		}
+	}
+
+	private static void FrameUntil(Func<bool> done)
+	{
+		for (int i = 0; i < 200 && !done(); i++)
+		{
+			Engine.Frame();
+			Thread.Sleep(10);
+		}
+	}
+
+	private static void Reset()
+	{
+		TestGame.Reset(typeof(cMasterPrefs), typeof(cSaleSettings), typeof(cAdsManager), typeof(Singleton<cServerController>));
+		RunInitializer(typeof(Urls));
+		RunInitializer(typeof(CoinParty.General.gSimulation));
+	}
+
+	/// <summary>Gives a type's statics their first values again (TestGame.ResetStatics'
+	/// TypeInitializer.Invoke does not run an initializer twice on this runtime).</summary>
+	private static void RunInitializer(Type type)
+	{
+		DynamicMethod init = new DynamicMethod("init", null, Type.EmptyTypes, type.Module, true);
+		ILGenerator il = init.GetILGenerator();
+		il.Emit(OpCodes.Call, type.TypeInitializer);
+		il.Emit(OpCodes.Ret);
+		init.Invoke(null, null);
+	}
+
+	private const string SettingsPath = "/game/settings_Google.txt";
+	#endregion
+
+	#region sale settings
+	[Fact]
+	public void ServedWeekendSaleIsSetAndSaved()
+	{
+		Reset();
+		using (new LocalServer(new Dictionary<string, string> { { SettingsPath, "{\"general_settings\":{\"is_weekend_sale\":1}}" } }))
+		{
+			TestGame.Add<cSaleSettings>("SaleSettings");
+			FrameUntil(() => cSaleSettings.isWeekendSale == 1);
+		}
+		Assert.Equal(1, cSaleSettings.isWeekendSale);
+		Assert.Equal(1, cMasterPrefs.Instance.SaleServerCheck);
+	}
+
+	[Fact]
+	public void WithNoServerTheSavedSaleStays()
+	{
+		Reset();
+		cMasterPrefs.Instance.SaleServerCheck = 1;
+		TestGame.Add<cSaleSettings>("SaleSettings");
+		Engine.RunFrames(3);
+		Assert.Equal(1, cSaleSettings.isWeekendSale);
+	}
+	#endregion
+
+	#region common settings
+	[Fact]
+	public void ServedFallbackRebuildsUrlsAndIsSaved()
+	{
+		Reset();
+		const string fallback = "http://fallback.example/gs/";
+		using (new LocalServer(new Dictionary<string, string> { { "/settings_common.txt", "{\"url_fallback\":\"" + fallback + "\"}" } }))
+		{
+			TestGame.Add<CommonSettingsService>("CommonSettingsService");
+			FrameUntil(() => cMasterPrefs.Instance.FallBackUrl != null);
+		}
+		Assert.Equal(fallback, cMasterPrefs.Instance.FallBackUrl);
+		AssertUrlsFrom(fallback);
+	}
+
+	[Fact]
+	public void FailedDownloadRebuildsUrlsFromSavedAddress()
+	{
+		Reset();
+		const string saved = "http://saved.example/gs/";
+		cMasterPrefs.Instance.FallBackUrl = saved;
+		using (LocalServer server = new LocalServer(new Dictionary<string, string>()))
+		{
+			TestGame.Add<CommonSettingsService>("CommonSettingsService");
+			FrameUntil(() => Urls.BASE_URL == saved);
+			Assert.Single(server.Requests());
+		}
+		AssertUrlsFrom(saved);
+	}
+
+	private static void AssertUrlsFrom(string baseUrl)
+	{
+		Assert.Equal(baseUrl, Urls.BASE_URL);
+		Assert.Equal(baseUrl + "us/", Urls.SERVER_URL_USER);
+		Assert.Equal(baseUrl + "iap/ins_iap", Urls.SERVER_URL_IAP);
+		Assert.Equal(baseUrl + "iap/credit_transaction", Urls.SERVER_URL_IAP_SUBMISSION);
+		Assert.Equal(baseUrl + "notificationsetting/save_device_token", Urls.SEND_DEVICE_TOKEN_URL);
+	}
+	#endregion
+
+	#region ad settings
+	/// <summary>The ads manager with its four networks, as the loading scene holds it.</summary>
+	private static cAdsManager BuildAds()
+	{
+		GameObject ads = new GameObject("AdsManager");
+		ads.SetActive(false);
+		cAdsManager manager = ads.AddComponent<cAdsManager>();
+		SceneKit.Build<cChartboost>("Chartboost", ads);
+		SceneKit.Build<cAdColony>("AdColony", ads);
+		SceneKit.Build<cAppLovin>("AppLovin", ads);
+		SceneKit.Build<cUnityAds>("UnityAds", ads);
+		ads.SetActive(true);
+		return manager;
+	}
+
+	[Fact]
+	public void ServedPrioritiesAndKeysReplaceSavedOnesAndReconfigure()
+	{
+		Reset();
+		string json = "{\"ad_provider_priorities\":[6,5],\"ad_provider_keys\":{"
+			+ "\"AppLovin\":{\"app_id\":\"al\"},"
+			+ "\"ChartBoost\":{\"app_id\":\"cb\",\"app_secret\":\"cbs\"}}}";
+		using (new LocalServer(new Dictionary<string, string> { { SettingsPath, json } }))
+		{
+			cAdsManager ads = BuildAds();
+			Engine.Frame();
+			ads.chartboost.isConfigured = false;
+			FrameUntil(() => ads.chartboost.isConfigured);
+
+			Assert.Equal(new[] { 6, 5 }, ads.adNetworkPrority);
+			Assert.Equal(new[] { 6, 5 }, cMasterPrefs.Instance.AdNetworkProritiesSaved);
+			Assert.True(ads.chartboost.isConfigured);
+		}
+		Assert.Equal("al", cAdsManager.kAppLovinSDKKey);
+		Assert.Equal("al", cMasterPrefs.Instance.AppLovinGameID);
+		Assert.Equal("cb", cAdsManager.kChartboostAppID);
+		Assert.Equal("cbs", cMasterPrefs.Instance.ChartBoostSceretID);
+	}
+
+	[Fact]
+	public void EmptyServedPriorityListKeepsTheSavedOne()
+	{
+		Reset();
+		List<int> saved = new List<int> { 2, 3 };
+		cMasterPrefs.Instance.AdNetworkProritiesSaved = saved;
+		using (new LocalServer(new Dictionary<string, string> { { SettingsPath, "{\"ad_provider_priorities\":[]}" } }))
+		{
+			cAdsManager ads = BuildAds();
+			FrameUntil(() => ads.adNetworkPrority == saved);
+			Assert.Equal(new[] { 2, 3 }, ads.adNetworkPrority);
+		}
+		Assert.Same(saved, cMasterPrefs.Instance.AdNetworkProritiesSaved);
+	}
+	#endregion
+
+	#region game server
+	[Fact]
+	public void SetIAPDataReachesServerWithProductAndChosenEnvironment()
+	{
+		Reset();
+		Engine.Scenes["SceneLoading"] = () => { };
+		TestGame.Add<StartScene>("StartScene").StagingClicked();
+		using (LocalServer server = new LocalServer(new Dictionary<string, string> { { "/cp_v3/cp_gs/index.php/iap/ins_iap", "{\"status\":\"S1\"}" } }))
+		{
+			Singleton<cServerController>.Instance.SetIAPData("coins_1");
+			FrameUntil(() => server.Requests().Length > 0);
+			Engine.RunFrames(5);
+
+			string request = Assert.Single(server.Requests());
+			Assert.StartsWith("POST /cp_v3/cp_gs/index.php/iap/ins_iap ", request);
+			Assert.Contains("pid=coins_1", request);
+			Assert.Contains("environment_id=2", request);
+		}
+	}
+
+	[Fact]
+	public void FailedIAPAnswerIsReportedAsBadData()
+	{
+		Reset();
+		using (LocalServer server = new LocalServer(new Dictionary<string, string> { { "/cp_v3/cp_gs/index.php/iap/ins_iap", "{\"status\":\"S2\"}" } }))
+		{
+			Singleton<cServerController>.Instance.SetIAPData("coins_1");
+			FrameUntil(() => server.Requests().Length > 1);
+
+			string[] requests = server.Requests();
+			Assert.Equal(2, requests.Length);
+			Assert.StartsWith("POST /CoinPartyCandyClientErrors ", requests[1]);
+			Assert.Contains("error_code=20", requests[1]);
+			Assert.Contains("environment_id=1", requests[1]);
+		}
+	}
+	#endregion
+}
