@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection.Emit;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -77,20 +76,8 @@ public class RemoteSettingsTests
 
 	private static void Reset()
 	{
-		TestGame.Reset(typeof(cMasterPrefs), typeof(cSaleSettings), typeof(cAdsManager), typeof(Singleton<cServerController>));
-		RunInitializer(typeof(Urls));
-		RunInitializer(typeof(CoinParty.General.gSimulation));
-	}
-
-	/// <summary>Gives a type's statics their first values again (TestGame.ResetStatics'
-	/// TypeInitializer.Invoke does not run an initializer twice on this runtime).</summary>
-	private static void RunInitializer(Type type)
-	{
-		DynamicMethod init = new DynamicMethod("init", null, Type.EmptyTypes, type.Module, true);
-		ILGenerator il = init.GetILGenerator();
-		il.Emit(OpCodes.Call, type.TypeInitializer);
-		il.Emit(OpCodes.Ret);
-		init.Invoke(null, null);
+		TestGame.Reset(typeof(cMasterPrefs), typeof(cSaleSettings), typeof(cAdsManager), typeof(Singleton<cServerController>),
+			typeof(gConstants), typeof(CoinParty.General.gSimulation));
 	}
 
 	private const string SettingsPath = "/game/settings_Google.txt";
@@ -222,7 +209,7 @@ public class RemoteSettingsTests
 	{
 		Reset();
 		Engine.Scenes["SceneLoading"] = () => { };
-		TestGame.Add<StartScene>("StartScene").StagingClicked();
+		TestGame.Add<StartScene>("StartScene").LiveClicked();
 		using (LocalServer server = new LocalServer(new Dictionary<string, string> { { "/cp_v3/cp_gs/index.php/iap/ins_iap", "{\"status\":\"S1\"}" } }))
 		{
 			Singleton<cServerController>.Instance.SetIAPData("coins_1");
@@ -232,7 +219,7 @@ public class RemoteSettingsTests
 			string request = Assert.Single(server.Requests());
 			Assert.StartsWith("POST /cp_v3/cp_gs/index.php/iap/ins_iap ", request);
 			Assert.Contains("pid=coins_1", request);
-			Assert.Contains("environment_id=2", request);
+			Assert.Contains("environment_id=1", request);
 		}
 	}
 
@@ -249,7 +236,7 @@ public class RemoteSettingsTests
 			Assert.Equal(2, requests.Length);
 			Assert.StartsWith("POST /CoinPartyCandyClientErrors ", requests[1]);
 			Assert.Contains("error_code=20", requests[1]);
-			Assert.Contains("environment_id=1", requests[1]);
+			Assert.Contains("environment_id=2", requests[1]);
 		}
 	}
 	#endregion
