@@ -46,6 +46,12 @@ public static class GameScenes
 		SceneKit.Build<RewardController>("RewardController");
 		SceneKit.Build<cSaleSettings>("SaleSettings");
 		SceneKit.Build<CommonSettingsService>("CommonSettingsService");
+
+		// Pop-ups and video notices live under the app's root object too, for every screen.
+		SceneKit.Build<pLabNotifications>("LabNotifications", loading.gameObject);
+		pFreeShopReferences notices = SceneKit.Build<pFreeShopReferences>("FreeShopReferences", loading.gameObject);
+		notices.noVideoDialog.SetActive(false);
+		notices.noInternetDialog.SetActive(false);
 	}
 
 	/// <summary>The jungle table scene.</summary>

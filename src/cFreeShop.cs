@@ -1,10 +1,20 @@
+using UnityEngine;
+
 /// <summary>
-/// The free shop: rewarded videos for currency.
+/// The free shop: rewarded videos for currency. Its notices are in pFreeShopReferences.
 /// </summary>
 public static class cFreeShop
 {
+    private static pFreeShopReferences refs;
+
+    /// <summary>
+    /// Called when the shop shows the offer wall: the default banner stands in for the video
+    /// offer when no video is ready.
+    /// </summary>
     public static void OnOpen()
     {
+        cShop.SetFreeShopDefaultBanner(!cAdsManager.Instance.isVideoAdsAvailable());
+        cAnalyticsInterface.FTUEFreeShopOpened();
     }
 
     /// <summary>
@@ -12,6 +22,7 @@ public static class cFreeShop
     /// </summary>
     public static void NoVideoAvailable()
     {
+        NGUITools.SetActive(References().noVideoDialog, true);
     }
 
     /// <summary>
@@ -19,5 +30,15 @@ public static class cFreeShop
     /// </summary>
     public static void NoInternetAccess()
     {
+        NGUITools.SetActive(References().noInternetDialog, true);
+    }
+
+    private static pFreeShopReferences References()
+    {
+        if (refs == null)
+        {
+            refs = GameObject.Find("FreeShopReferences").GetComponent<pFreeShopReferences>();
+        }
+        return refs;
     }
 }

@@ -16,10 +16,11 @@ public static class cSlot
 
     #region News feed
     /// <summary>
-    /// Refreshes the balances shown on the slot machine.
+    /// Shows the new gold bar balance on the slot machine.
     /// </summary>
     public static void UpdateNewsFeed()
     {
+        GameObject.Find("SlotReferences").GetComponent<pSlotReferences>().lblGoldBars.text = cMasterPrefs.Instance.GoldBars.ToString();
     }
     #endregion
 }

@@ -9,10 +9,6 @@ public class cAppLovin : MonoBehaviour
 {
 	#region State
 	/// <summary>
-	/// True once configured.
-	/// </summary>
-	public bool isConfigured;
-	/// <summary>
 	/// Rewarded video ready.
 	/// </summary>
 	public bool videoReady;
@@ -20,11 +16,10 @@ public class cAppLovin : MonoBehaviour
 
 	#region Setup
 	/// <summary>
-	/// Starts the network with the SDK key cAdsManager holds; a video becomes ready.
+	/// Starts the network with the SDK key cAdsManager holds.
 	/// </summary>
 	public void ConfigureAppLovin()
 	{
-		isConfigured = true;
 		CacheRewardedVideo();
 	}
 
@@ -44,22 +39,13 @@ public class cAppLovin : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Plays the ready video to its end; does nothing when none is ready.
+	/// Plays the ready video to its end.
 	/// </summary>
 	public void ShowVideoAds()
 	{
-		if (!videoReady)
-		{
-			Debug.Log("cAppLovin: no video ready");
-			return;
-		}
-
 		videoReady = false;
 		Debug.Log("cAppLovin: showed a rewarded video");
-		if (cAdsManager.Instance != null)
-		{
-			cAdsManager.Instance.GiveRewardOnVideoSuccess();
-		}
+		cAdsManager.Instance.GiveRewardOnVideoSuccess();
 	}
 	#endregion
 }

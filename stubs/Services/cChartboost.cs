@@ -9,26 +9,18 @@ public class cChartboost : MonoBehaviour
 {
 	#region State
 	/// <summary>
-	/// True once configured.
-	/// </summary>
-	public bool isConfigured;
-	/// <summary>
-	/// Rewarded video ready.
+	/// Rewarded and non-rewarded video ready.
 	/// </summary>
 	public bool incentivizedReady;
-	/// <summary>
-	/// Non-rewarded video ready.
-	/// </summary>
 	public bool nonIncentivizedReady;
 	#endregion
 
 	#region Setup
 	/// <summary>
-	/// Starts the network with the keys cAdsManager holds; a video of each kind becomes ready.
+	/// Starts the network with the keys cAdsManager holds.
 	/// </summary>
 	public void ConfigureChartboost()
 	{
-		isConfigured = true;
 		CacheVideoAds();
 	}
 
@@ -49,30 +41,16 @@ public class cChartboost : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Plays the ready video of that kind to its end; does nothing when none is ready.
+	/// Plays the ready video of that kind to its end.
 	/// </summary>
 	public void ShowVideoAds(eAdType adType)
 	{
-		if (!isVideoAdsAvailable(adType))
-		{
-			Debug.Log("cChartboost: no " + adType + " video ready");
-			return;
-		}
-
 		if (adType == eAdType.eIncentivizedVideo)
-		{
 			incentivizedReady = false;
-		}
 		else
-		{
 			nonIncentivizedReady = false;
-		}
-
 		Debug.Log("cChartboost: showed " + adType);
-		if (cAdsManager.Instance != null)
-		{
-			cAdsManager.Instance.GiveRewardOnVideoSuccess();
-		}
+		cAdsManager.Instance.GiveRewardOnVideoSuccess();
 	}
 	#endregion
 }

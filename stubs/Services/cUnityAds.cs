@@ -9,10 +9,6 @@ public class cUnityAds : MonoBehaviour
 {
 	#region State
 	/// <summary>
-	/// True once configured.
-	/// </summary>
-	public bool isConfigured;
-	/// <summary>
 	/// Video ready.
 	/// </summary>
 	public bool videoReady;
@@ -20,11 +16,10 @@ public class cUnityAds : MonoBehaviour
 
 	#region Setup
 	/// <summary>
-	/// Starts the network with the game id cAdsManager holds; a video becomes ready.
+	/// Starts the network with the game id cAdsManager holds; a video loads.
 	/// </summary>
 	public void ConfigureUnityAds()
 	{
-		isConfigured = true;
 		videoReady = true;
 	}
 	#endregion
@@ -36,22 +31,13 @@ public class cUnityAds : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Plays the ready video to its end; does nothing when none is ready.
+	/// Plays the ready video to its end.
 	/// </summary>
 	public void ShowVideoAds()
 	{
-		if (!videoReady)
-		{
-			Debug.Log("cUnityAds: no video ready");
-			return;
-		}
-
 		videoReady = false;
 		Debug.Log("cUnityAds: showed a video");
-		if (cAdsManager.Instance != null)
-		{
-			cAdsManager.Instance.GiveRewardOnVideoSuccess();
-		}
+		cAdsManager.Instance.GiveRewardOnVideoSuccess();
 	}
 	#endregion
 }
