@@ -11,17 +11,16 @@ public class JSONPlatformHelper
 	{
 	}
     /// <summary>
-    /// Only Deserialize turns JSON text into objects; this helper returns an empty string for every
-    /// input.
+    /// Compact JSON text of the object; Deserialize turns such text back into plain containers.
     /// </summary>
     public static string ToJSON(object obj)
 	{
- 		return string.Empty;
+ 		return JsonConvert.SerializeObject(obj);
 	}
 	
 	public static string Beautify(string raw)
 	{
-		return string.Empty;
+		return JsonConvert.SerializeObject(JsonConvert.DeserializeObject(raw), Formatting.Indented);
 	}
 	
     public static T Parse<T>(string jsonString)

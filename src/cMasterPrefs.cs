@@ -128,4 +128,11 @@ public class cMasterPrefs
     {
     }
     #endregion
+
+    #region Quest
+    /// <summary>
+    /// Cells revealed on the current quest card, cleared when the next card unlocks.
+    /// </summary>
+    public List<int> QuestCellsRevealed { get; set; } = new List<int>();
+    #endregion
 }

@@ -135,7 +135,25 @@ public class pQuestReferences : MonoBehaviour {
     public GameObject jingerCurrentQuest;
 
 
+    /// <summary>
+    /// Takes the eagle's flight bounds and time from its tween as placed in the scene; when that
+    /// first flight ends, the eagle flies back the other way.
+    /// </summary>
     void Start() {
+		TweenPosition lTween = EagleObject.GetComponent<TweenPosition>();
+
+		if(lTween != null)
+		{
+			leftX = Mathf.Min(lTween.from.x, lTween.to.x);
+			rightX = Mathf.Max(lTween.from.x, lTween.to.x);
+			bottomY = Mathf.Min(lTween.from.y, lTween.to.y);
+			topY = Mathf.Max(lTween.from.y, lTween.to.y);
+			duration = lTween.duration;
+			if(lTween.to.x > lTween.from.x)
+				lTween.onFinished = SendEagleToTopLeft;
+			else
+				lTween.onFinished = SendEagleToTopRight;
+		}
     }
 
 	/// <summary>
@@ -156,6 +174,7 @@ public class pQuestReferences : MonoBehaviour {
 			// Once plays a single pass, so each flight ends and the next leg must be started
 			// again.
 			lTween.style = UITweener.Style.Once;
+			lTween.onFinished = SendEagleToTopLeft;
 			lTween.Play(true);    // play in forward direction so the tweener animates from start to finish
 		}
 	}
@@ -175,6 +194,7 @@ public class pQuestReferences : MonoBehaviour {
 			lTween.to = new Vector3(leftX, topY, 0.0f);	
 			lTween.duration =  duration;
 			lTween.style = UITweener.Style.Once;
+			lTween.onFinished = SendEagleToTopRight;
 			lTween.Play(true);    // play in forward direction so the tweener animates from start to finish
 		}
 	}
