@@ -176,4 +176,11 @@ public class cMasterPrefs
         File.WriteAllText(FilePath, JsonConvert.SerializeObject(this, Formatting.Indented));
     }
     #endregion
+
+    #region Quest
+    /// <summary>
+    /// Cells revealed on the current quest card, cleared when the next card unlocks.
+    /// </summary>
+    public List<int> QuestCellsRevealed { get; set; } = new List<int>();
+    #endregion
 }
