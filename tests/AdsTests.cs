@@ -15,9 +15,7 @@ public class AdsTests
 	private void StartAds()
 	{
 		TestGame.Reset(typeof(cAdsManager), typeof(cMasterPrefs), typeof(cFlyingBox), typeof(cFreeShop),
-			typeof(cLabNotification), typeof(cUI));
-		gSimulation.platform = gSimulation.Platform.Google;
-		gSimulation.isDevelopmentBuild = false;
+			typeof(cLabNotification), typeof(cUI), typeof(gSimulation));
 		cUnityAnalytics.events.Clear();
 		cMasterPrefs.Instance.UnityGameID = "unity-key";
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -8,8 +7,6 @@ public class AudioTests
 	private static pAudioReferences Scene()
 	{
 		TestGame.Reset(typeof(cAudio), typeof(cMasterPrefs), typeof(cTable));
-		// ResetStatics nulls field initializers: the runtime does not run a type initializer twice.
-		cAudio.timeStamps = new Dictionary<cAudio.Sound, float>();
 		pAudioReferences audio = SceneKit.Build<pAudioReferences>("AudioReferences");
 		audio.gameObject.AddComponent<AudioSource>();
 		audio.cupidSound.AddComponent<AudioSource>();

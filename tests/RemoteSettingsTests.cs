@@ -174,12 +174,12 @@ public class RemoteSettingsTests
 		{
 			cAdsManager ads = BuildAds();
 			Engine.Frame();
-			ads.chartboost.isConfigured = false;
-			FrameUntil(() => ads.chartboost.isConfigured);
+			ads.adColony.incentivizedReady = false;
+			FrameUntil(() => ads.adColony.isVideoAdAvailable(eAdType.eIncentivizedVideo));
 
 			Assert.Equal(new[] { 6, 5 }, ads.adNetworkPrority);
 			Assert.Equal(new[] { 6, 5 }, cMasterPrefs.Instance.AdNetworkProritiesSaved);
-			Assert.True(ads.chartboost.isConfigured);
+			Assert.True(ads.adColony.isVideoAdAvailable(eAdType.eIncentivizedVideo));
 		}
 		Assert.Equal("al", cAdsManager.kAppLovinSDKKey);
 		Assert.Equal("al", cMasterPrefs.Instance.AppLovinGameID);
