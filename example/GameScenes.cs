@@ -51,5 +51,38 @@ public static class GameScenes
 	/// <summary>The jungle table scene.</summary>
 	public static void BuildJungle()
 	{
+		// The economy's HUD, blast-outs and the inactive templates the spawner copies.
+		pHudReferences hud = SceneKit.Build<pHudReferences>("HudReferences");
+		foreach (UISpriteAnimation animation in new[] { hud.regenAnimation, hud.regenMaxAnimation })
+		{
+			animation.loop = false;
+			animation.frames = 30;
+		}
+		foreach (GameObject off in new[] { hud.coinGlow, hud.xpGlow, hud.karmaGlow, hud.levelUp })
+			off.SetActive(false);
+		pBlastOutReferences blastOuts = SceneKit.Build<pBlastOutReferences>("BlastOutReferences");
+		foreach (System.Reflection.FieldInfo f in typeof(pBlastOutReferences).GetFields())
+		{
+			GameObject go = (GameObject)f.GetValue(blastOuts);
+			if (f.Name.EndsWith("Counter"))
+				go.AddComponent<UILabel>();
+			else if (f.Name.EndsWith("Container"))
+				go.SetActive(false);
+		}
+		pInactiveReferences inactive = SceneKit.Build<pInactiveReferences>("InactiveReferences");
+		inactive.coinSmall.tag = gConstants.kTagSmallCoin;
+		foreach (System.Reflection.FieldInfo f in typeof(pInactiveReferences).GetFields())
+		{
+			if (f.Name.StartsWith("coin") || f.Name == "cometFall" || f.Name == "pfx_portal" || f.Name == "zombieHelper")
+				((GameObject)f.GetValue(inactive)).SetActive(false);
+			else if (f.Name.StartsWith("prize"))
+			{
+				var colors = new System.Collections.Generic.List<GameObject>();
+				for (int color = gConstants.kColorA; color <= gConstants.kColorC; color++)
+					colors.Add(new GameObject(f.Name + "_" + color));
+				colors.ForEach(prize => { prize.transform.parent = inactive.transform; prize.SetActive(false); });
+				f.SetValue(inactive, colors);
+			}
+		}
 	}
 }

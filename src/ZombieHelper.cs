@@ -4,7 +4,8 @@
 public static class ZombieHelper
 {
     /// <summary>
-    /// True while the zombie death animation or the surprise sequence runs.
+    /// True while the zombie warning (cSpawner.ShowZombieWarning), the zombie death animation or the
+    /// surprise sequence runs.
     /// </summary>
     public static bool busy = false;
 }

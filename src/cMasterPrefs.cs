@@ -128,4 +128,28 @@ public class cMasterPrefs
     {
     }
     #endregion
+
+    #region Economy
+    /// <summary>
+    /// XP earned towards the next level.
+    /// </summary>
+    public int XP { get; set; }
+    public int CoinScore { get; set; }
+    /// <summary>
+    /// Coins counted towards the next prize drop.
+    /// </summary>
+    public int PrizeDropperCoins { get; set; }
+    /// <summary>
+    /// Karma fill of each table, by table id.
+    /// </summary>
+    public float[] TableKarmaFills { get; set; } = new float[gConstants.numberOfTables];
+    /// <summary>
+    /// Count of each prize won: see cPrizeData for the index of a table, prize and colour.
+    /// </summary>
+    public int[] WonPrizes { get; set; } = new int[gConstants.numberOfTables * gConstants.kPrize10 * (gConstants.kColorC + 1)];
+    /// <summary>
+    /// Upgrade levels by UpgradeType, then id - 1; 0 is not yet upgraded (level 1).
+    /// </summary>
+    public int[][] UpgradeLevels { get; set; } = { new int[gConstants.kSizeCoinUpgrades], new int[gConstants.kSizeKarmaUpgrades], new int[gConstants.kSizeSpecialUpgrades] };
+    #endregion
 }

@@ -16,6 +16,8 @@ public static class cSettingsLoader
     {
         XDocument doc = XDocument.Parse(economyData.text);
         gEconomy.generalSettings = ReadSection<mGeneralSettings>(doc, "generalSettings");
+        gEconomy.coinSettings = ReadSection<mCoinSettings>(doc, "coinSettings");
+        gEconomy.specialCoinSettings = ReadSection<mSpecialCoinSettings>(doc, "specialCoinSettings");
     }
 
     /// <summary>

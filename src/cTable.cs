@@ -1,3 +1,6 @@
+using System.Collections;
+using UnityEngine;
+
 /// <summary>
 /// The pusher table in play: which table it is, and its portal and comet effects.
 /// </summary>
@@ -35,17 +38,44 @@ public static class cTable
 
     #region Effects
     /// <summary>
-    /// Opens the portal, which blocks coins for the given seconds.
+    /// Time.time at which the open portal closes.
+    /// </summary>
+    static float portalCloseTime;
+
+    /// <summary>
+    /// Opens the portal, which blocks coins for the given seconds; opening it while open
+    /// keeps it open until the later time.
     /// </summary>
     public static void ActivatePortal(float blockCoinTime)
     {
+        pInactiveReferences refs = cSpawner.References;
+        bool open = refs.pfx_portal.activeSelf;
+        portalCloseTime = Mathf.Max(portalCloseTime, Time.time + blockCoinTime);
+        if (!open)
+        {
+            NGUITools.SetActive(refs.pfx_portal, true);
+            refs.StartCoroutine(ClosePortal(refs.pfx_portal));
+        }
+    }
+
+    static IEnumerator ClosePortal(GameObject portal)
+    {
+        while (Time.time < portalCloseTime)
+        {
+            yield return 0;
+        }
+        NGUITools.SetActive(portal, false);
     }
 
     /// <summary>
-    /// Sends a comet across the table at the given upgrade level.
+    /// Sends comets across the table, one per upgrade level.
     /// </summary>
     public static void SpawnComet(int level)
     {
+        for (int i = 0; i < level; i++)
+        {
+            cSpawner.Spawn(cSpawner.References.cometFall);
+        }
     }
     #endregion
 }

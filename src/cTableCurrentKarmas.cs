@@ -1,14 +1,15 @@
 /// <summary>
-/// Karma fill of each table.
+/// Karma fill of each table, kept in cMasterPrefs; the current table is cMasterPrefs.TableId.
 /// </summary>
 public static class cTableCurrentKarmas
 {
     public static float GetKarmaFillForCurrentTable()
     {
-        return 0f;
+        return cMasterPrefs.Instance.TableKarmaFills[cMasterPrefs.Instance.TableId];
     }
 
     public static void SetKarmaFillForCurrentTable(float fill)
     {
+        cMasterPrefs.Instance.TableKarmaFills[cMasterPrefs.Instance.TableId] = fill;
     }
 }

@@ -7,4 +7,8 @@ public static class gEconomy
     /// Default balances and karma limits.
     /// </summary>
     public static mGeneralSettings generalSettings;
+
+    public static mCoinSettings coinSettings;
+
+    public static mSpecialCoinSettings specialCoinSettings;
 }

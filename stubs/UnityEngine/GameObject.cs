@@ -67,6 +67,16 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>Finds the active objects that carry the tag.</summary>
+		public static GameObject[] FindGameObjectsWithTag(string tag)
+		{
+			List<GameObject> found = new List<GameObject>();
+			foreach (GameObject go in Engine.LiveObjects())
+				if (go.tag == tag && go.activeInHierarchy)
+					found.Add(go);
+			return found.ToArray();
+		}
+
 		public void SetActive(bool value)
 		{
 			if (selfActive == value)
