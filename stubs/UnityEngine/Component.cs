@@ -60,8 +60,12 @@ namespace UnityEngine
 				if (isEnabled == value)
 					return;
 				isEnabled = value;
-				if (gameObject != null && gameObject.activeInHierarchy && awoken)
-					Engine.Message(this, value ? "OnEnable" : "OnDisable");
+				if (gameObject == null || !gameObject.activeInHierarchy)
+					return;
+				if (value)
+					Engine.Enable(this);
+				else if (awoken)
+					Engine.Message(this, "OnDisable");
 			}
 		}
 
