@@ -26,7 +26,9 @@ public static class GameScenes
 		eLoadingScene loading = SceneKit.Build<eLoadingScene>("Loading");
 		loading.economy = new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Economy.xml")));
 
-		// Sound lives under the app's root object, which stays from scene to scene.
+		// The overlay, sound and pop-ups live under the app's root object, which stays from scene
+		// to scene.
+		new GameObject("LoadingView").transform.parent = loading.transform;
 		pAudioReferences audio = SceneKit.Build<pAudioReferences>("AudioReferences", loading.gameObject);
 		audio.gameObject.AddComponent<AudioSource>();
 		foreach (AudioSource music in new[] { audio.BGMusicOcean, audio.BGMusicJungle, audio.BGMusicQuest, audio.BGMusicQuest_2 })
@@ -47,7 +49,6 @@ public static class GameScenes
 		SceneKit.Build<cSaleSettings>("SaleSettings");
 		SceneKit.Build<CommonSettingsService>("CommonSettingsService");
 
-		// Pop-ups and video notices live under the app's root object too, for every screen.
 		SceneKit.Build<pLabNotifications>("LabNotifications", loading.gameObject);
 		pFreeShopReferences notices = SceneKit.Build<pFreeShopReferences>("FreeShopReferences", loading.gameObject);
 		notices.noVideoDialog.SetActive(false);
@@ -63,6 +64,7 @@ public static class GameScenes
 		{
 			animation.loop = false;
 			animation.frames = 30;
+			animation.enabled = false;
 		}
 		foreach (GameObject off in new[] { hud.coinGlow, hud.xpGlow, hud.karmaGlow, hud.levelUp })
 			off.SetActive(false);

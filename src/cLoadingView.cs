@@ -8,11 +8,12 @@ public static class cLoadingView
     private static GameObject view;
 
     /// <summary>
-    /// Finds the overlay, which stays up while the first screen loads.
+    /// Finds the overlay and takes it down: the game's data is loaded.
     /// </summary>
     public static void Init()
     {
         view = GameObject.Find("LoadingView");
+        Hide();
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ public static class cSettingsLoader
 {
     /// <summary>
     /// Loads the economy file given to the game at launch: each section of the file fills the
-    /// settings model of the same name.
+    /// settings model of the same name; the table's zombie trigger comes from the coin settings.
     /// </summary>
     public static void LoadEconomy(TextAsset economyData)
     {
@@ -18,6 +18,7 @@ public static class cSettingsLoader
         gEconomy.generalSettings = ReadSection<mGeneralSettings>(doc, "generalSettings");
         gEconomy.coinSettings = ReadSection<mCoinSettings>(doc, "coinSettings");
         gEconomy.specialCoinSettings = ReadSection<mSpecialCoinSettings>(doc, "specialCoinSettings");
+        CoinParty.General.gSimulation.zombieTrigger = gEconomy.coinSettings.zombieTrigger;
     }
 
     /// <summary>

@@ -31,16 +31,6 @@ public static class cSpawner
     }
 
     /// <summary>
-    /// Puts an active copy of a template on the table.
-    /// </summary>
-    public static GameObject Spawn(GameObject template)
-    {
-        GameObject copy = Object.Instantiate(template);
-        copy.SetActive(true);
-        return copy;
-    }
-
-    /// <summary>
     /// Warns that the table is close to the zombie trigger; the zombie helper is busy until the
     /// warning ends.
     /// </summary>
@@ -72,7 +62,7 @@ public static class cSpawner
         foreach (int id in prizeIds)
         {
             List<GameObject> colors = sets[id - gConstants.kPrize1];
-            Spawn(colors[Random.Range(gConstants.kColorA, colors.Count)]);
+            cPool.Spawn(colors[Random.Range(gConstants.kColorA, colors.Count)]);
         }
     }
 
@@ -86,7 +76,7 @@ public static class cSpawner
             refs.coinTypeComet, refs.coinTypeSidePortal, refs.coinTypePrize, refs.coinTypePremium, refs.coinTypeJoker };
         foreach (int id in coinIds)
         {
-            Spawn(templates[id - gConstants.kChipTypeBonus]);
+            cPool.Spawn(templates[id - gConstants.kChipTypeBonus]);
         }
     }
 
@@ -97,7 +87,7 @@ public static class cSpawner
     {
         for (int i = 0; i < count; i++)
         {
-            Spawn(References.coinSmall);
+            cPool.Spawn(References.coinSmall);
         }
     }
 }

@@ -74,7 +74,7 @@ public static class cTable
     {
         for (int i = 0; i < level; i++)
         {
-            cSpawner.Spawn(cSpawner.References.cometFall);
+            cPool.Spawn(cSpawner.References.cometFall);
         }
     }
     #endregion

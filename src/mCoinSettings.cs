@@ -26,4 +26,8 @@ public struct mCoinSettings
 	/// Coins that fill the prize dropper bar.
 	/// </summary>
 	public int prizeDropperCoins;
+	/// <summary>
+	/// Coins on the table at which the zombies come.
+	/// </summary>
+	public int zombieTrigger;
 }

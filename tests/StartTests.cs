@@ -44,6 +44,8 @@ public class StartTests
 		pAudioReferences audio = GameObject.Find("AudioReferences").GetComponent<pAudioReferences>();
 		Assert.True(audio.BGMusicOcean.gameObject.activeSelf);
 		Assert.False(audio.BGMusicJungle.gameObject.activeSelf);
+		Assert.NotNull(GameObject.Find("Pool"));
+		Assert.Null(GameObject.Find("LoadingView"));
 
 		Launch(newEngine: false);
 		Assert.Equal(2, cMasterPrefs.Instance.SessionNumber);
