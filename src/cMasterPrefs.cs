@@ -128,4 +128,12 @@ public class cMasterPrefs
     {
     }
     #endregion
+
+    #region Events
+    /// <summary>
+    /// Unix times (as the clock reads) bounding the event sale; both 0 when none is set.
+    /// </summary>
+    public double EventSaleStartStamp { get; set; }
+    public double EventSaleEndStamp { get; set; }
+    #endregion
 }

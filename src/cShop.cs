@@ -379,7 +379,9 @@ public static class cShop
 
 		foreach (GameObject t in refs.tabTitles)
 		{
+			t.GetComponent<UISprite>().spriteName = tt;
 		}
+		refs.backButton.spriteName = tb;
 	}
 
 	public static void SetBundlesData()

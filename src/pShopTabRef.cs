@@ -32,7 +32,7 @@ public class pShopTabRef : MonoBehaviour {
 	        HideCutPrice();
 	    }
 
-	    UpdatePercentageExtaLabel();
+	    UpdatePercentageExtaLabel(shouldShow ? salefactor : 0f);
 	}
 
 	/// <summary>
@@ -53,6 +53,10 @@ public class pShopTabRef : MonoBehaviour {
 		NGUITools.SetActive(cutPrice, false);
 	}
 
-	private void UpdatePercentageExtaLabel() {
+	/// <summary>
+	/// The extra the price shown gives against the full price: salefactor 0.2 gives "25% Extra".
+	/// </summary>
+	private void UpdatePercentageExtaLabel(float salefactor) {
+		percentageExtraLabel.text = Mathf.RoundToInt(salefactor / (1f - salefactor) * 100f) + "% Extra";
 	}
 }

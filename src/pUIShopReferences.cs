@@ -21,6 +21,11 @@ namespace Assets
         /// Title objects of the tabs, indexed by ShopCameraSnapTabs.
         /// </summary>
         public GameObject[] tabTitles;
+
+        /// <summary>
+        /// The back button, drawn in the table's style.
+        /// </summary>
+        public UISprite backButton;
         #endregion
 
         #region Balance labels
