@@ -26,7 +26,7 @@ public static class MSShopManager
     }
 
     /// <summary>
-    /// Starts Google Play billing; the key checks the purchases it signs.
+    /// Starts Google billing, whose purchases the public key would check.
     /// </summary>
     public static void InitializeGoogle(string publicKey)
     {

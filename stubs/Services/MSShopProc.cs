@@ -1,6 +1,6 @@
-// Stand-in for the platform store plug-ins (the app stores and Google Play billing) and the object
+// Stand-in for the platform store plug-ins (the app stores and Google billing) and the object
 // that receives their answers: no store is reached and nothing is paid. A purchase started here fails
-// on the next frame, as a store with no signed-in account answers it: Google Play billing with
+// on the next frame, as a store with no signed-in account answers it: Google billing with
 // ERROR_GOOGLE_BILLING (billing unavailable), the others with ERROR_PURCHASE_FAILED. Only a test's
 // own call (Pay, Cancel) answers a purchase as paid or canceled instead.
 using UnityEngine;
@@ -17,7 +17,7 @@ public class MSShopProc : MonoBehaviour, MSShopProcInterface
 	public static MSShopProc current;
 
 	/// <summary>
-	/// True for Google Play billing.
+	/// True for Google billing.
 	/// </summary>
 	public bool googleBilling;
 
