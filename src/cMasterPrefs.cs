@@ -207,4 +207,12 @@ public class cMasterPrefs
     /// </summary>
     public int[][] UpgradeLevels { get; set; } = { new int[gConstants.kSizeCoinUpgrades], new int[gConstants.kSizeKarmaUpgrades], new int[gConstants.kSizeSpecialUpgrades] };
     #endregion
+
+    #region Events
+    /// <summary>
+    /// Unix times (as the clock reads) bounding the event sale; both 0 when none is set.
+    /// </summary>
+    public double EventSaleStartStamp { get; set; }
+    public double EventSaleEndStamp { get; set; }
+    #endregion
 }

@@ -74,7 +74,7 @@ public class AdsTests
 		cMasterPrefs.Instance.Coins = 100;
 		ads.ShowAds(AdPlacement.Store, RewardType.Coins);
 		Assert.False(ads.chartboost.incentivizedReady);
-		Assert.Equal(115, cMasterPrefs.Instance.Coins); // needs cData (issue 3)
+		Assert.Equal(115, cMasterPrefs.Instance.Coins);
 		Assert.Equal("15", lab.coinsCount.text);
 		Assert.Equal(new[] { lab.coinsOffer }, Offers().Where(o => o.activeSelf));
 		Assert.True(lab.tweenOfferNotification.enabled);
@@ -89,7 +89,7 @@ public class AdsTests
 		ads.ShowAds(AdPlacement.HUD, RewardType.Potions);
 		Assert.False(ads.appLovin.videoReady);
 		Assert.True(ads.unityAds.videoReady);
-		Assert.Equal(1, cMasterPrefs.Instance.InstantKarmaCount); // needs cData (issue 3)
+		Assert.Equal(1, cMasterPrefs.Instance.InstantKarmaCount);
 		Assert.Equal("1", lab.potionCount.text);
 		Assert.Equal(new[] { lab.potionsOffer }, Offers().Where(o => o.activeSelf));
 		Assert.Equal("Potions", cUnityAnalytics.events[1].Value["Reward Type"]);
@@ -116,7 +116,7 @@ public class AdsTests
 		cUI.activeId = cUI.UI.slotMachine;
 		box.rewardType = RewardType.GoldBars;
 		box.gameObject.SendMessage("OnClick");
-		Assert.Equal(5, cMasterPrefs.Instance.GoldBars); // needs cData (issue 3)
+		Assert.Equal(5, cMasterPrefs.Instance.GoldBars);
 		Assert.Equal(cMasterPrefs.Instance.GoldBars.ToString(), slot.lblGoldBars.text);
 		Assert.Equal("5", lab.goldBarCount.text);
 		Assert.Equal(new[] { lab.goldbarsOffer }, Offers().Where(o => o.activeSelf));
@@ -128,7 +128,7 @@ public class AdsTests
 		cUI.activeId = cUI.UI.grandWheel;
 		cMasterPrefs.Instance.SpinTokens = 3;
 		box.gameObject.SendMessage("OnClick");
-		Assert.Equal(4, cMasterPrefs.Instance.SpinTokens); // needs cData (issue 3)
+		Assert.Equal(4, cMasterPrefs.Instance.SpinTokens);
 		Assert.Equal(cMasterPrefs.Instance.SpinTokens.ToString(), wheel.lblTokens.text);
 		Assert.Equal("1", lab.tokenCount.text);
 		Assert.Equal(new[] { lab.tokensOffer }, Offers().Where(o => o.activeSelf));
