@@ -36,6 +36,7 @@ public static class Program
 				start.StagingClicked();
 			else
 				start.LiveClicked();
+			Console.WriteLine("[Example] BUILD_ENVIRONMENT_ID = " + gConstants.BUILD_ENVIRONMENT_ID);
 		}
 
 		for (int i = 0; i < 600 && Engine.LoadedLevel != Scenes.SceneJungle.ToString(); i++)
