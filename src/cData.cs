@@ -156,14 +156,6 @@ public static class cData
 
     #region Limiter and regen
     /// <summary>
-    /// Drops the limiter allows when full.
-    /// </summary>
-    public static int GetLimiterMax()
-    {
-        return gEconomy.coinSettings.limiterSize;
-    }
-
-    /// <summary>
     /// Uses up one drop of the limiter; refilling waits limiterWaitSeconds from now.
     /// </summary>
     public static void DecLimiter()
@@ -182,7 +174,7 @@ public static class cData
     /// </summary>
     public static bool UpdateLimiter()
     {
-        if (gSimulation.limiterCount >= GetLimiterMax())
+        if (gSimulation.limiterCount >= gEconomy.coinSettings.limiterSize)
         {
             gSimulation.limiterMode = gConstants.kLimiterModeIdle;
             return false;

@@ -17,6 +17,13 @@ public class ShopTests
 		cAnalytics.events.Clear();
 	}
 
+	/// <summary>An event sale saved from and to the given hours from now.</summary>
+	private static void EventSale(int fromHours, int toHours)
+	{
+		cMasterPrefs.Instance.EventSaleStartStamp = CoinParty.Utils.cUtils.ConvertFromTimeToUnix(DateTime.Now.AddHours(fromHours));
+		cMasterPrefs.Instance.EventSaleEndStamp = CoinParty.Utils.cUtils.ConvertFromTimeToUnix(DateTime.Now.AddHours(toHours));
+	}
+
 	/// <summary>A shop screen: its references with two cells a tab and five tab titles.</summary>
 	private static pUIShopReferences ShopKit()
 	{
@@ -141,7 +148,7 @@ public class ShopTests
 	{
 		Reset();
 		pUIShopReferences r = ShopKit();
-		cEventsManager.SetEventSale(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1));
+		EventSale(-1, 1);
 
 		cShop.OnOpen(r.transform.parent.gameObject);
 
@@ -153,7 +160,7 @@ public class ShopTests
 			new[] { r.eBundleItemLblCoins, r.eBundleItemLblBucks, r.eBundleItemLblPotions, r.eBundleItemLblTokens }.Select(l => l.text));
 
 		// A saved window that has ended is no sale.
-		cEventsManager.SetEventSale(DateTime.Now.AddHours(-2), DateTime.Now.AddHours(-1));
+		EventSale(-2, -1);
 		Assert.False(cEventsManager.IsEventSaleValid());
 	}
 
@@ -163,7 +170,7 @@ public class ShopTests
 		Reset();
 		cSaleSettings.isWeekendSale = 1;
 		// The event sale makes the weekend branch hold on any day.
-		cEventsManager.SetEventSale(DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1));
+		EventSale(-1, 1);
 
 		pUIShopReferences unpaid = ShopKit();
 		cShop.OnOpen(unpaid.transform.parent.gameObject);
