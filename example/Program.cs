@@ -46,6 +46,10 @@ public static class Program
 			Console.WriteLine("[Example] The table scene was never reached.");
 			return 1;
 		}
+		pAudioReferences audio = GameObject.Find("AudioReferences").GetComponent<pAudioReferences>();
+		foreach (AudioSource music in new[] { audio.BGMusicOcean, audio.BGMusicJungle })
+			if (music.gameObject.activeSelf)
+				Console.WriteLine("[Example] Music playing: " + music.name);
 		for (float end = Time.time + seconds; Time.time < end; )
 			Play();
 
