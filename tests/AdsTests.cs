@@ -48,8 +48,8 @@ public class AdsTests
 		StartAds();
 		Assert.Equal("unity-key", cAdsManager.kUnityAds);
 		Assert.Equal(new[] { 0, 6, 5, 2, 0, 3, 1 }, ads.adNetworkPrority.ToArray());
-		Assert.True(ads.chartboost.incentivizedReady && ads.chartboost.nonIncentivizedReady && ads.appLovin.videoReady
-			&& ads.unityAds.videoReady && ads.adColony.incentivizedReady && ads.adColony.nonIncentivizedReady);
+		Assert.True(ads.chartboost.ready.Count == 2 && ads.appLovin.isVideoAdAvailable()
+			&& ads.unityAds.isVideoAdAvailable() && ads.adColony.ready.Count == 2);
 		Assert.False(lab.tweenOfferNotification.enabled);
 		Assert.DoesNotContain(Offers(), o => o.activeSelf);
 
@@ -64,7 +64,7 @@ public class AdsTests
 		// Offline: the player is told, nothing is shown.
 		ads.ShowAds(AdPlacement.Store, RewardType.Coins);
 		Assert.True(notices.noInternetDialog.activeSelf);
-		Assert.True(ads.chartboost.incentivizedReady);
+		Assert.True(ads.chartboost.isVideoAdsAvailable(eAdType.eIncentivizedVideo));
 		Assert.Empty(cUnityAnalytics.events);
 
 		Engine.ServerUrl = "http://127.0.0.1:9";
@@ -73,7 +73,7 @@ public class AdsTests
 		cShop.refs = null;
 		cMasterPrefs.Instance.Coins = 100;
 		ads.ShowAds(AdPlacement.Store, RewardType.Coins);
-		Assert.False(ads.chartboost.incentivizedReady);
+		Assert.False(ads.chartboost.isVideoAdsAvailable(eAdType.eIncentivizedVideo));
 		Assert.Equal(115, cMasterPrefs.Instance.Coins);
 		Assert.Equal("15", lab.coinsCount.text);
 		Assert.Equal(new[] { lab.coinsOffer }, Offers().Where(o => o.activeSelf));
@@ -87,8 +87,8 @@ public class AdsTests
 		// Chartboost's rewarded video is used up: AppLovin is next.
 		double before = CoinParty.Utils.cUtils.ConvertFromTimeToUnix(System.DateTime.Now);
 		ads.ShowAds(AdPlacement.HUD, RewardType.Potions);
-		Assert.False(ads.appLovin.videoReady);
-		Assert.True(ads.unityAds.videoReady);
+		Assert.False(ads.appLovin.isVideoAdAvailable());
+		Assert.True(ads.unityAds.isVideoAdAvailable());
 		Assert.Equal(1, cMasterPrefs.Instance.InstantKarmaCount);
 		Assert.Equal("1", lab.potionCount.text);
 		Assert.Equal(new[] { lab.potionsOffer }, Offers().Where(o => o.activeSelf));

@@ -174,7 +174,7 @@ public class RemoteSettingsTests
 		{
 			cAdsManager ads = BuildAds();
 			Engine.Frame();
-			ads.adColony.incentivizedReady = false;
+			ads.adColony.ready.Clear();
 			FrameUntil(() => ads.adColony.isVideoAdAvailable(eAdType.eIncentivizedVideo));
 
 			Assert.Equal(new[] { 6, 5 }, ads.adNetworkPrority);
