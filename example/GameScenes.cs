@@ -36,14 +36,7 @@ public static class GameScenes
 		audio.cupidSound.AddComponent<AudioSource>();
 		audio.cupidSound.SetActive(false);
 
-		GameObject ads = new GameObject("AdsManager");
-		ads.SetActive(false);
-		ads.AddComponent<cAdsManager>();
-		SceneKit.Build<cChartboost>("Chartboost", ads);
-		SceneKit.Build<cAdColony>("AdColony", ads);
-		SceneKit.Build<cAppLovin>("AppLovin", ads);
-		SceneKit.Build<cUnityAds>("UnityAds", ads);
-		ads.SetActive(true);
+		BuildAds();
 
 		SceneKit.Build<RewardController>("RewardController");
 		SceneKit.Build<cSaleSettings>("SaleSettings");
@@ -53,6 +46,20 @@ public static class GameScenes
 		pFreeShopReferences notices = SceneKit.Build<pFreeShopReferences>("FreeShopReferences", loading.gameObject);
 		notices.noVideoDialog.SetActive(false);
 		notices.noInternetDialog.SetActive(false);
+	}
+
+	/// <summary>The ads manager with its four networks as children.</summary>
+	public static cAdsManager BuildAds()
+	{
+		GameObject ads = new GameObject("AdsManager");
+		ads.SetActive(false);
+		cAdsManager manager = ads.AddComponent<cAdsManager>();
+		SceneKit.Build<cChartboost>("Chartboost", ads);
+		SceneKit.Build<cAdColony>("AdColony", ads);
+		SceneKit.Build<cAppLovin>("AppLovin", ads);
+		SceneKit.Build<cUnityAds>("UnityAds", ads);
+		ads.SetActive(true);
+		return manager;
 	}
 
 	/// <summary>The jungle table scene.</summary>

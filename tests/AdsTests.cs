@@ -19,14 +19,7 @@ public class AdsTests
 		cUnityAnalytics.events.Clear();
 		cMasterPrefs.Instance.UnityGameID = "unity-key";
 
-		GameObject root = new GameObject("AdsManager");
-		root.SetActive(false);
-		ads = root.AddComponent<cAdsManager>();
-		SceneKit.Build<cChartboost>("Chartboost", root);
-		SceneKit.Build<cAdColony>("AdColony", root);
-		SceneKit.Build<cAppLovin>("AppLovin", root);
-		SceneKit.Build<cUnityAds>("UnityAds", root);
-		root.SetActive(true);
+		ads = GameScenes.BuildAds();
 		SceneKit.Build<RewardController>("RewardController");
 
 		lab = SceneKit.Build<pLabNotifications>("LabNotifications");

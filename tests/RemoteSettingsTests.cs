@@ -149,20 +149,6 @@ public class RemoteSettingsTests
 	#endregion
 
 	#region ad settings
-	/// <summary>The ads manager with its four networks, as the loading scene holds it.</summary>
-	private static cAdsManager BuildAds()
-	{
-		GameObject ads = new GameObject("AdsManager");
-		ads.SetActive(false);
-		cAdsManager manager = ads.AddComponent<cAdsManager>();
-		SceneKit.Build<cChartboost>("Chartboost", ads);
-		SceneKit.Build<cAdColony>("AdColony", ads);
-		SceneKit.Build<cAppLovin>("AppLovin", ads);
-		SceneKit.Build<cUnityAds>("UnityAds", ads);
-		ads.SetActive(true);
-		return manager;
-	}
-
 	[Fact]
 	public void ServedPrioritiesAndKeysReplaceSavedOnesAndReconfigure()
 	{
@@ -172,7 +158,7 @@ public class RemoteSettingsTests
 			+ "\"ChartBoost\":{\"app_id\":\"cb\",\"app_secret\":\"cbs\"}}}";
 		using (new LocalServer(new Dictionary<string, string> { { SettingsPath, json } }))
 		{
-			cAdsManager ads = BuildAds();
+			cAdsManager ads = GameScenes.BuildAds();
 			Engine.Frame();
 			ads.adColony.ready.Clear();
 			FrameUntil(() => ads.adColony.isVideoAdAvailable(eAdType.eIncentivizedVideo));
@@ -195,7 +181,7 @@ public class RemoteSettingsTests
 		cMasterPrefs.Instance.AdNetworkProritiesSaved = saved;
 		using (new LocalServer(new Dictionary<string, string> { { SettingsPath, "{\"ad_provider_priorities\":[]}" } }))
 		{
-			cAdsManager ads = BuildAds();
+			cAdsManager ads = GameScenes.BuildAds();
 			FrameUntil(() => ads.adNetworkPrority == saved);
 			Assert.Equal(new[] { 2, 3 }, ads.adNetworkPrority);
 		}
