@@ -22,16 +22,11 @@ public static class cSettingsLoader
     }
 
     /// <summary>
-    /// Reads one section; a missing section gives the model's defaults.
+    /// Reads one section.
     /// </summary>
-    private static T ReadSection<T>(XDocument doc, string section) where T : new()
+    private static T ReadSection<T>(XDocument doc, string section)
     {
         XElement element = doc.Root.Element(section);
-        if (element == null)
-        {
-            Debug.LogWarning("Economy file has no " + section + " section");
-            return new T();
-        }
         XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(section));
         using (StringReader reader = new StringReader(element.ToString()))
         {

@@ -13,7 +13,6 @@ public class mHudDialogs
         network,
         enableIOSPayments,
         error,
-        googleLoginError,
-        karma
+        googleLoginError
     }
 }

@@ -1,15 +1,13 @@
 // Stand-in for the NGUI user interface kit: tweens and springs that move objects over frames.
 using UnityEngine;
 
-/// <summary>Runs a value from 0 to 1 over its duration. When a single pass ends, onFinished is
-/// called and callWhenFinished is sent to eventReceiver with the tween as its argument.</summary>
+/// <summary>Runs a value from 0 to 1 over its duration. When the pass ends, onFinished is
+/// called with the tween as its argument.</summary>
 public abstract class UITweener : MonoBehaviour
 {
 	public enum Style
 	{
-		Once,
-		Loop,
-		PingPong
+		Once
 	}
 
 	public delegate void OnFinished(UITweener tween);
@@ -17,16 +15,9 @@ public abstract class UITweener : MonoBehaviour
 	public Style style = Style.Once;
 	public float duration = 1f;
 	public OnFinished onFinished;
-	public GameObject eventReceiver;
-	public string callWhenFinished;
 
 	private float factor;
 	private bool forward = true;
-
-	public float tweenFactor
-	{
-		get { return factor; }
-	}
 
 	/// <summary>Starts the tween in the given direction from its current point.</summary>
 	public void Play(bool forward)
@@ -44,22 +35,8 @@ public abstract class UITweener : MonoBehaviour
 	{
 		float step = duration > 0f ? Time.deltaTime / duration : 1f;
 		factor += forward ? step : -step;
-		bool ended = false;
-		if (factor >= 1f || factor <= 0f)
-		{
-			if (style == Style.Loop)
-				factor = forward ? factor - 1f : factor + 1f;
-			else if (style == Style.PingPong)
-			{
-				factor = Mathf.Clamp01(factor);
-				forward = !forward;
-			}
-			else
-			{
-				factor = Mathf.Clamp01(factor);
-				ended = true;
-			}
-		}
+		bool ended = factor >= 1f || factor <= 0f;
+		factor = Mathf.Clamp01(factor);
 		OnUpdate(factor);
 		if (ended)
 		{
@@ -67,8 +44,6 @@ public abstract class UITweener : MonoBehaviour
 			factor = forward ? 0f : 1f;
 			if (onFinished != null)
 				onFinished(this);
-			if (eventReceiver && !string.IsNullOrEmpty(callWhenFinished))
-				eventReceiver.SendMessage(callWhenFinished, this);
 		}
 	}
 

@@ -27,11 +27,6 @@ public class MSShopProc : MonoBehaviour, MSShopProcInterface
 	public bool purchasesEnabled = true;
 
 	/// <summary>
-	/// Products asked about; the store has none to describe.
-	/// </summary>
-	public string[] queriedProducts;
-
-	/// <summary>
 	/// The purchase waiting for the store's answer; null when none.
 	/// </summary>
 	public string pendingProduct;
@@ -70,7 +65,6 @@ public class MSShopProc : MonoBehaviour, MSShopProcInterface
 
 	public void QueryProducts(string[] productIds)
 	{
-		queriedProducts = productIds;
 		Debug.Log("MSShopProc: no store here; " + productIds.Length + " products not described");
 	}
 

@@ -16,11 +16,6 @@ namespace UnityEngine
 			Engine.RequestLevel(name);
 		}
 
-		public static string loadedLevelName
-		{
-			get { return Engine.LoadedLevel; }
-		}
-
 		/// <summary>Reachable only while the host names a server on this machine.</summary>
 		public static NetworkReachability internetReachability
 		{

@@ -21,25 +21,9 @@ namespace UnityEngine
 			set { gameObject.name = value; }
 		}
 
-		public string tag
-		{
-			get { return gameObject.tag; }
-			set { gameObject.tag = value; }
-		}
-
 		public T GetComponent<T>()
 		{
 			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
-		}
-
-		public T GetComponentInChildren<T>()
-		{
-			return gameObject.GetComponentInChildren<T>();
 		}
 
 		public void SendMessage(string methodName, object value = null)
@@ -84,11 +68,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public void StopAllCoroutines()
-		{
-			Engine.coroutines.RemoveAll(c => c.owner == this);
-		}
-
 		public void Invoke(string methodName, float time)
 		{
 			Engine.invokes.Add(new Engine.PendingInvoke { owner = this, method = methodName, due = Time.time + time });
@@ -102,11 +81,6 @@ namespace UnityEngine
 		public void CancelInvoke()
 		{
 			Engine.invokes.RemoveAll(i => i.owner == this);
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return Engine.invokes.Exists(i => i.owner == this && i.method == methodName);
 		}
 	}
 

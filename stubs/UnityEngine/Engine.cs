@@ -43,7 +43,6 @@ namespace UnityEngine
 		public static string LoadedLevel { get; private set; }
 		public static float time { get; private set; }
 		public static float deltaTime { get; private set; }
-		public static int frameCount { get; private set; }
 
 		private static readonly List<GameObject> objects = new List<GameObject>();
 		private static readonly List<Behaviour> pendingStarts = new List<Behaviour>();
@@ -88,7 +87,6 @@ namespace UnityEngine
 			LoadedLevel = null;
 			time = 0;
 			deltaTime = 0;
-			frameCount = 0;
 		}
 		#endregion
 
@@ -159,7 +157,6 @@ namespace UnityEngine
 		{
 			deltaTime = dt;
 			time += dt;
-			frameCount++;
 
 			Behaviour[] starting = pendingStarts.ToArray();
 			pendingStarts.Clear();

@@ -21,10 +21,6 @@ namespace UnityEngine
 			get { return this; }
 		}
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name)
 		{
 			this.name = name;

@@ -16,11 +16,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public static Vector3 zero
-		{
-			get { return new Vector3(0, 0, 0); }
-		}
-
 		public static Vector3 one
 		{
 			get { return new Vector3(1, 1, 1); }
@@ -158,11 +153,6 @@ namespace UnityEngine
 		}
 
 		public static float Clamp(float value, float min, float max)
-		{
-			return value < min ? min : value > max ? max : value;
-		}
-
-		public static int Clamp(int value, int min, int max)
 		{
 			return value < min ? min : value > max ? max : value;
 		}

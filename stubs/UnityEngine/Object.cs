@@ -66,15 +66,6 @@ namespace UnityEngine
 			throw new UnityException("Instantiate: unsupported object " + original);
 		}
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			Object copy = Instantiate(original);
-			Transform t = (copy as GameObject ?? (copy as Component).gameObject).transform;
-			t.position = position;
-			t.rotation = rotation;
-			return copy;
-		}
-
 		public static implicit operator bool(Object o)
 		{
 			return !ReferenceEquals(o, null) && !o.destroyed;

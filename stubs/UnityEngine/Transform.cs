@@ -26,11 +26,6 @@ namespace UnityEngine
 			}
 		}
 
-		public void SetParent(Transform newParent)
-		{
-			parent = newParent;
-		}
-
 		public Transform root
 		{
 			get { return parentTransform == null ? this : parentTransform.root; }
@@ -70,11 +65,6 @@ namespace UnityEngine
 				current = next;
 			}
 			return current;
-		}
-
-		public Transform Find(string name)
-		{
-			return FindChild(name);
 		}
 	}
 }
