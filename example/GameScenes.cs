@@ -26,7 +26,7 @@ public static class GameScenes
 		eLoadingScene loading = SceneKit.Build<eLoadingScene>("Loading");
 		loading.economy = new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Economy.xml")));
 
-		// The overlay, sound and pop-ups live under the app's root object, which stays from scene
+		// The overlay, sound, remote settings and pop-ups live under the app's root object, which stays from scene
 		// to scene.
 		new GameObject("LoadingView").transform.parent = loading.transform;
 		pAudioReferences audio = SceneKit.Build<pAudioReferences>("AudioReferences", loading.gameObject);
@@ -39,8 +39,8 @@ public static class GameScenes
 		BuildAds();
 
 		SceneKit.Build<RewardController>("RewardController");
-		SceneKit.Build<cSaleSettings>("SaleSettings");
-		SceneKit.Build<CommonSettingsService>("CommonSettingsService");
+		SceneKit.Build<cSaleSettings>("SaleSettings", loading.gameObject);
+		SceneKit.Build<CommonSettingsService>("CommonSettingsService", loading.gameObject);
 
 		SceneKit.Build<pLabNotifications>("LabNotifications", loading.gameObject);
 		pFreeShopReferences notices = SceneKit.Build<pFreeShopReferences>("FreeShopReferences", loading.gameObject);

@@ -83,18 +83,38 @@ public class RemoteSettingsTests
 	private const string SettingsPath = "/game/settings_Google.txt";
 	#endregion
 
-	#region sale settings
+	#region sale and common settings
 	[Fact]
-	public void ServedWeekendSaleIsSetAndSaved()
+	public void StartedGameTakesAndSavesTheServedSaleAndFallback()
 	{
 		Reset();
-		using (new LocalServer(new Dictionary<string, string> { { SettingsPath, "{\"general_settings\":{\"is_weekend_sale\":1}}" } }))
+		const string fallback = "http://fallback.example/gs/";
+		Dictionary<string, string> files = new Dictionary<string, string> {
+			{ SettingsPath, "{\"general_settings\":{\"is_weekend_sale\":1}}" },
+			{ "/settings_common.txt", "{\"url_fallback\":\"" + fallback + "\"}" } };
+		using (new LocalServer(files))
 		{
-			TestGame.Add<cSaleSettings>("SaleSettings");
-			FrameUntil(() => cSaleSettings.isWeekendSale == 1);
+			StartTests.Launch(newEngine: false);
+			FrameUntil(() => cSaleSettings.isWeekendSale == 1 && cMasterPrefs.Instance.FallBackUrl != null);
+			Engine.Pause(true);
 		}
 		Assert.Equal(1, cSaleSettings.isWeekendSale);
-		Assert.Equal(1, cMasterPrefs.Instance.SaleServerCheck);
+		AssertUrlsFrom(fallback);
+		string saved = File.ReadAllText(Path.Combine(Engine.DataPath, "MasterPrefs.json"));
+		Assert.Contains("\"SaleServerCheck\": 1", saved);
+		Assert.Contains("\"FallBackUrl\": \"" + fallback + "\"", saved);
+
+		// A later launch: the sale is off, and the common settings fail, so the URLs come from the
+		// saved fallback.
+		files[SettingsPath] = "{\"general_settings\":{\"is_weekend_sale\":0}}";
+		files.Remove("/settings_common.txt");
+		using (new LocalServer(files))
+		{
+			StartTests.Launch(newEngine: false);
+			FrameUntil(() => cSaleSettings.isWeekendSale == 0 && Urls.BASE_URL == fallback);
+		}
+		Assert.Equal(0, cMasterPrefs.Instance.SaleServerCheck);
+		AssertUrlsFrom(fallback);
 	}
 
 	[Fact]
@@ -105,37 +125,6 @@ public class RemoteSettingsTests
 		TestGame.Add<cSaleSettings>("SaleSettings");
 		Engine.RunFrames(3);
 		Assert.Equal(1, cSaleSettings.isWeekendSale);
-	}
-	#endregion
-
-	#region common settings
-	[Fact]
-	public void ServedFallbackRebuildsUrlsAndIsSaved()
-	{
-		Reset();
-		const string fallback = "http://fallback.example/gs/";
-		using (new LocalServer(new Dictionary<string, string> { { "/settings_common.txt", "{\"url_fallback\":\"" + fallback + "\"}" } }))
-		{
-			TestGame.Add<CommonSettingsService>("CommonSettingsService");
-			FrameUntil(() => cMasterPrefs.Instance.FallBackUrl != null);
-		}
-		Assert.Equal(fallback, cMasterPrefs.Instance.FallBackUrl);
-		AssertUrlsFrom(fallback);
-	}
-
-	[Fact]
-	public void FailedDownloadRebuildsUrlsFromSavedAddress()
-	{
-		Reset();
-		const string saved = "http://saved.example/gs/";
-		cMasterPrefs.Instance.FallBackUrl = saved;
-		using (LocalServer server = new LocalServer(new Dictionary<string, string>()))
-		{
-			TestGame.Add<CommonSettingsService>("CommonSettingsService");
-			FrameUntil(() => Urls.BASE_URL == saved);
-			Assert.Single(server.Requests());
-		}
-		AssertUrlsFrom(saved);
 	}
 
 	private static void AssertUrlsFrom(string baseUrl)
