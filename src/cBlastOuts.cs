@@ -33,24 +33,19 @@ public static class cBlastOuts
 
     #region Coins
     /// <summary>
-    /// Shows a plain coin's blast out; true when the coin is taken by a super blast out deal.
-    /// Coins collected within kComboWindow of the one before build a combo: the first shows the
-    /// single, the second the double, the third the triple coin; any more are taken by the super
-    /// blast out until the combo breaks.
+    /// Shows a plain coin's blast out; true when the coin is taken by a super blast out deal, which
+    /// no coin here is. Coins collected within kComboWindow of the one before build a combo: the
+    /// first shows the single, the second the double, the third and later the triple coin.
     /// </summary>
     public static bool CoinUp(float xRatio)
     {
         comboCount = Time.time - lastCoinTime <= kComboWindow ? comboCount + 1 : 1;
         lastCoinTime = Time.time;
-        if (comboCount > 3)
-        {
-            return true;
-        }
         pBlastOutReferences refs = References;
         Place(refs.boCoinUpContainer, xRatio);
         NGUITools.SetActiveSelf(refs.boCoin, comboCount == 1);
         NGUITools.SetActiveSelf(refs.boDoubleCoin, comboCount == 2);
-        NGUITools.SetActiveSelf(refs.boTripeCoin, comboCount == 3);
+        NGUITools.SetActiveSelf(refs.boTripeCoin, comboCount >= 3);
         return false;
     }
 

@@ -4,7 +4,7 @@ using UnityEngine;
 
 /// <summary>
 /// The play screen's HUD: balances, counters, XP, karma and their animations, shown on the widgets
-/// of pHudReferences. With no HUD in the scene the calls do nothing.
+/// of pHudReferences.
 /// </summary>
 public static class cHud
 {
@@ -24,7 +24,12 @@ public static class cHud
     static pHudReferences references;
 
     /// <summary>
-    /// The HUD's references, looked up when first needed in the scene; null with no HUD.
+    /// The karma fill the bar moves to; an animation towards an older fill stops.
+    /// </summary>
+    static float karmaTarget;
+
+    /// <summary>
+    /// The HUD's references, looked up when first needed in the scene.
     /// </summary>
     static pHudReferences References
     {
@@ -32,8 +37,7 @@ public static class cHud
         {
             if (references == null)
             {
-                GameObject hud = GameObject.Find("HudReferences");
-                references = hud == null ? null : hud.GetComponent<pHudReferences>();
+                references = GameObject.Find("HudReferences").GetComponent<pHudReferences>();
             }
             return references;
         }
@@ -42,8 +46,7 @@ public static class cHud
     #region Coins and regen
     public static void SetCoinText(string text)
     {
-        if (References == null) return;
-        references.coins.text = text;
+        References.coins.text = text;
     }
 
     /// <summary>
@@ -51,14 +54,12 @@ public static class cHud
     /// </summary>
     public static void SetCounterText(int count)
     {
-        if (References == null) return;
-        references.regenCounter.text = count.ToString();
+        References.regenCounter.text = count.ToString();
     }
 
     public static void PlayRegenAnimation()
     {
-        if (References == null) return;
-        Play(references.regenAnimation);
+        Play(References.regenAnimation);
     }
 
     /// <summary>
@@ -66,8 +67,7 @@ public static class cHud
     /// </summary>
     public static void PlayRegenAnimationMax()
     {
-        if (References == null) return;
-        Play(references.regenMaxAnimation);
+        Play(References.regenMaxAnimation);
     }
 
     /// <summary>
@@ -75,8 +75,7 @@ public static class cHud
     /// </summary>
     public static void UpdateLimiterIcons(int limiterCount)
     {
-        if (References == null) return;
-        for (int i = 0; i < references.limiterIcons.Length; i++)
+        for (int i = 0; i < References.limiterIcons.Length; i++)
         {
             NGUITools.SetActive(references.limiterIcons[i], i < limiterCount);
         }
@@ -84,22 +83,19 @@ public static class cHud
 
     public static void GlowCoinCounter()
     {
-        if (References == null) return;
-        Glow(references.coinGlow);
+        Glow(References.coinGlow);
     }
     #endregion
 
     #region Score and prizes
     public static void UpdateCoinScore()
     {
-        if (References == null) return;
-        references.coinScore.text = cMasterPrefs.Instance.CoinScore.ToString();
+        References.coinScore.text = cMasterPrefs.Instance.CoinScore.ToString();
     }
 
     public static void UpdatePrizeDropperBar()
     {
-        if (References == null) return;
-        references.prizeDropperBar.value = (float)cMasterPrefs.Instance.PrizeDropperCoins / gEconomy.coinSettings.prizeDropperCoins;
+        References.prizeDropperBar.value = (float)cMasterPrefs.Instance.PrizeDropperCoins / gEconomy.coinSettings.prizeDropperCoins;
     }
     #endregion
 
@@ -109,8 +105,7 @@ public static class cHud
     /// </summary>
     public static void LevelUp(string level)
     {
-        if (References == null) return;
-        references.level.text = level;
+        References.level.text = level;
         references.levelUpLabel.text = level;
         NGUITools.SetActive(references.levelUp, true);
     }
@@ -120,8 +115,7 @@ public static class cHud
     /// </summary>
     public static void UpdateXP()
     {
-        if (References == null) return;
-        references.xpBar.value = (float)cMasterPrefs.Instance.XP / cData.GetXPForNextLevel();
+        References.xpBar.value = (float)cMasterPrefs.Instance.XP / cData.GetXPForNextLevel();
         if (Time.time - gSimulation.xpMuteStamp > kXPMuteTime)
         {
             Glow(references.xpGlow);
@@ -135,26 +129,23 @@ public static class cHud
     /// </summary>
     public static void UpdateKarmaFill(bool animate)
     {
-        if (References == null) return;
-        float target = cTableCurrentKarmas.GetKarmaFillForCurrentTable() / gEconomy.generalSettings.maxKarma;
+        float target = karmaTarget = cTableCurrentKarmas.GetKarmaFillForCurrentTable() / gEconomy.generalSettings.maxKarma;
         if (!animate)
         {
-            references.karmaFill.value = target;
+            References.karmaFill.value = target;
             return;
         }
-        references.StartCoroutine(MoveKarmaFill(references.karmaFill, target));
+        References.StartCoroutine(MoveKarmaFill(references.karmaFill, target));
     }
 
     public static void GlowKarmaBar()
     {
-        if (References == null) return;
-        Glow(references.karmaGlow);
+        Glow(References.karmaGlow);
     }
 
     public static void UpdatePotionCount()
     {
-        if (References == null) return;
-        references.potions.text = cMasterPrefs.Instance.InstantKarmaCount.ToString();
+        References.potions.text = cMasterPrefs.Instance.InstantKarmaCount.ToString();
     }
     #endregion
 
@@ -188,12 +179,15 @@ public static class cHud
 
     static IEnumerator MoveKarmaFill(UISlider bar, float target)
     {
-        while (Mathf.Abs(bar.value - target) > 0.001f)
+        while (target == karmaTarget && Mathf.Abs(bar.value - target) > 0.001f)
         {
             bar.value += (target - bar.value) * kKarmaFillSpeed;
             yield return 0;
         }
-        bar.value = target;
+        if (target == karmaTarget)
+        {
+            bar.value = target;
+        }
     }
     #endregion
 }

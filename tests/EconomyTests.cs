@@ -53,7 +53,6 @@ public class EconomyTests
 	public void RegenCountsDownEachSecondAndGrantsOneCoinBelowTheCapOnly()
 	{
 		Start();
-		cUI.activeId = cUI.UI.mainMenu;
 		cMasterPrefs.Instance.Coins = 10;
 		cMasterPrefs.Instance.UpgradeLevels[(int)UpgradeType.Special][gConstants.kUpgradeSpecialCoinRegenTime - 1] = 3;
 		gSimulation.regenTimer = 3;
@@ -127,7 +126,7 @@ public class EconomyTests
 	}
 
 	[Fact]
-	public void CoinsBankWithXPAndLevelUpUntilTheSuperBlastOutTakesTheFourthInARow()
+	public void EveryCoinOfAQuickRunIsBankedWithXPAndLevelUp()
 	{
 		Start();
 		cMasterPrefs.Instance.XP = cData.GetXPForNextLevel() - 1;
@@ -146,18 +145,18 @@ public class EconomyTests
 		Engine.Frame();
 		cBanker.CollectCoin(0.5f);
 		Assert.True(blast.boDoubleCoin.activeSelf && !blast.boCoin.activeSelf);
-		Engine.Frame();
-		cBanker.CollectCoin(0.5f);
-		Assert.True(blast.boTripeCoin.activeSelf);
-		Engine.Frame();
-		cBanker.CollectCoin(0.5f);
-		Assert.Equal(3, cMasterPrefs.Instance.Coins);
-		Assert.Equal(Time.time, gSimulation.xpMuteStamp);
+		for (int i = 3; i <= 5; i++)
+		{
+			Engine.Frame();
+			cBanker.CollectCoin(0.5f);
+			Assert.True(blast.boTripeCoin.activeSelf);
+		}
+		Assert.Equal(5, cMasterPrefs.Instance.Coins);
 
 		Engine.RunSeconds(1f);
 		Assert.False(hud.coinGlow.activeSelf);
 		cBanker.CollectCoin(0.5f);
-		Assert.Equal(4, cMasterPrefs.Instance.Coins);
+		Assert.Equal(6, cMasterPrefs.Instance.Coins);
 		Assert.True(blast.boCoin.activeSelf);
 	}
 
@@ -200,13 +199,16 @@ public class EconomyTests
 	public void KarmaFillsTheCurrentTableUpToTheMaximum()
 	{
 		Start();
-		cMasterPrefs.Instance.TableId = gConstants.TableIdJungle;
-		cBanker.CollectKarmaCoin(0.5f);
-		Assert.Equal(5f, cTableCurrentKarmas.GetKarmaFillForCurrentTable());
+		for (int i = 0; i < 3; i++)
+		{
+			cBanker.CollectKarmaCoin(0.5f);
+			Engine.Frame();
+		}
+		Assert.Equal(15f, cTableCurrentKarmas.GetKarmaFillForCurrentTable());
 		Assert.Equal("5", Label(blast.boKarmaCoinCounter));
 		Assert.True(hud.karmaGlow.activeSelf);
 		Engine.RunFrames(60);
-		Assert.Equal(0.05f, hud.karmaFill.value, 3);
+		Assert.Equal(0.15f, hud.karmaFill.value);
 
 		cTableCurrentKarmas.SetKarmaFillForCurrentTable(98);
 		cBanker.CollectKarmaCoin(0.5f);
@@ -270,21 +272,10 @@ public class EconomyTests
 	public void PrizeIsStoredForTheCurrentTable()
 	{
 		Start();
-		cMasterPrefs.Instance.TableId = gConstants.TableIdJungle;
 		cBanker.CollectPrize(gConstants.kPrize4, gConstants.kColorB, 0.5f);
 		int[] won = cMasterPrefs.Instance.WonPrizes;
 		Assert.Equal(1, won[cPrizeData.Index(gConstants.TableIdJungle, gConstants.kPrize4, gConstants.kColorB)]);
 		Assert.Equal(1, won.Sum());
 		Assert.Equal("1", Label(blast.boPrizeWonCounter));
-	}
-
-	[Fact]
-	public void HudCallsWithoutAHudLeaveTheBalancesRight()
-	{
-		TestGame.Reset(typeof(cMasterPrefs), typeof(cHud), typeof(gSimulation));
-		cSettingsLoader.LoadEconomy(TestGame.Economy());
-		cBanker.DoTapCoinDropCalculations();
-		cHud.UpdateXP();
-		Assert.Equal(-1, cMasterPrefs.Instance.Coins);
 	}
 }

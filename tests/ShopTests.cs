@@ -12,7 +12,7 @@ public class ShopTests
 	#region Kits
 	private static void Reset()
 	{
-		TestGame.Reset(typeof(MSShopManager), typeof(MSShopProc), typeof(cHudDialogs), typeof(cMasterPrefs),
+		TestGame.Reset(typeof(MSShopManager), typeof(MSShopProc), typeof(cHudDialogs), typeof(cHud), typeof(cMasterPrefs),
 			typeof(cUI), typeof(cSaleSettings), typeof(cAudio), typeof(cQuestCard), typeof(cShop), typeof(gSimulation));
 		cAnalytics.events.Clear();
 	}
@@ -61,9 +61,10 @@ public class ShopTests
 		return r.coinsTabs.Concat(r.bucksTabs).Concat(r.TokensTabs).Concat(r.potionsTabs).Concat(r.goldBarsTabs);
 	}
 
-	/// <summary>The HUD dialogs, hidden, and the store started as the launch does, online.</summary>
+	/// <summary>The HUD and its dialogs, hidden, and the store started as the launch does, online.</summary>
 	private static pHudDialogsReferences StoreKit()
 	{
+		SceneKit.Build<pHudReferences>("HudReferences");
 		pHudDialogsReferences d = SceneKit.Build<pHudDialogsReferences>("HudDialogsReferences");
 		foreach (GameObject go in new[] { d.waiter, d.networkDialog, d.enableIOSPaymentsDialog, d.errorDialog, d.googleLoginErrorDialog })
 			go.SetActive(false);
