@@ -46,7 +46,7 @@ public class cMasterPrefs
     /// Launch count; 1 during the first session.
     /// </summary>
     public int SessionNumber { get; set; }
-    public int TableId { get; set; }
+    public int TableId { get; set; } = gConstants.TableIdJungle;
     public int CurrentQuestCard { get; set; }
     public bool DroppingFirstCoin { get; set; } = true;
     public bool PaidUserEventSent { get; set; }

@@ -14,19 +14,15 @@ public static class cUI
         shop,
         slotMachine,
         grandWheel,
-        potion,
-        quest,
-        prizes,
-        coinLab,
-        options
+        potion
     }
     #endregion
 
     #region State
     /// <summary>
-    /// The screen on display.
+    /// The screen on display: the main menu over the table from the start.
     /// </summary>
-    public static UI activeId = UI.none;
+    public static UI activeId = UI.mainMenu;
 
     /// <summary>
     /// The screen that opened the current one.

@@ -8,7 +8,7 @@ using Xunit;
 public class StartTests
 {
 	/// <summary>One launch of the app from its first scene until the table scene is up.</summary>
-	private static void Launch(bool newEngine = true)
+	internal static void Launch(bool newEngine = true)
 	{
 		string data = Engine.DataPath;
 		if (newEngine)
@@ -18,7 +18,8 @@ public class StartTests
 			Engine.Reset();
 			Engine.DataPath = data;
 		}
-		foreach (Type t in new[] { typeof(cMasterPrefs), typeof(cAudio), typeof(cAdsManager), typeof(cShop), typeof(gSimulation), typeof(MSShopManager) })
+		foreach (Type t in new[] { typeof(cMasterPrefs), typeof(cAudio), typeof(cAdsManager), typeof(cShop), typeof(gSimulation), typeof(MSShopManager),
+			typeof(cUI), typeof(gConstants), typeof(cSaleSettings) })
 			TestGame.ResetStatics(t);
 		cAnalytics.events.Clear();
 		GameScenes.Register();
@@ -42,8 +43,9 @@ public class StartTests
 		Assert.Equal("Google", cAnalytics.events[2].Value["platform"]);
 		Assert.Equal(gEconomy.generalSettings.defaultCoins, cMasterPrefs.Instance.Coins);
 		pAudioReferences audio = GameObject.Find("AudioReferences").GetComponent<pAudioReferences>();
-		Assert.True(audio.BGMusicOcean.gameObject.activeSelf);
-		Assert.False(audio.BGMusicJungle.gameObject.activeSelf);
+		Assert.True(audio.BGMusicJungle.gameObject.activeSelf);
+		Assert.False(audio.BGMusicOcean.gameObject.activeSelf);
+		Assert.Equal(cUI.UI.mainMenu, cUI.activeId);
 		Assert.NotNull(GameObject.Find("Pool"));
 		Assert.Null(GameObject.Find("LoadingView"));
 
