@@ -26,8 +26,8 @@ public static class GameScenes
 		eLoadingScene loading = SceneKit.Build<eLoadingScene>("Loading");
 		loading.economy = new TextAsset(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Economy.xml")));
 
-		// The overlay, sound, remote settings and pop-ups live under the app's root object, which stays from scene
-		// to scene.
+		// The overlay, sound, remote settings and pop-ups live under the app's root object, which
+		// stays from scene to scene.
 		new GameObject("LoadingView").transform.parent = loading.transform;
 		pAudioReferences audio = SceneKit.Build<pAudioReferences>("AudioReferences", loading.gameObject);
 		audio.gameObject.AddComponent<AudioSource>();

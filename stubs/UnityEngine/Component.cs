@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: components, behaviours and scripts. Message methods (Awake,
 // Start, Update, OnEnable, ...) are found by name, private ones included, as the engine does.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
