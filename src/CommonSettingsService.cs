@@ -52,7 +52,7 @@ public class CommonSettingsService : MonoBehaviour {
             {
                 Debug.LogError("ERROR!! Sale settings call timed out");
                 isTimedOut = true;
-                yield break;
+                break;
             }
         }
         // Only a successful download reaches UpdateGameUrls. A failed download rebuilds the URLs
@@ -67,6 +67,7 @@ public class CommonSettingsService : MonoBehaviour {
             Debug.LogError(request.error);
             LoadFromPrefsIfSaved();
         }
+        request.Dispose();
     }
 
     /// <summary>

@@ -122,12 +122,14 @@ public class JSONPlatformHelper
                         // new PropertyName token.
                         propName = null;
                     }
+                    // A top-level scalar never opens a container, so its value is the one returned.
+                    else if (ret == null)
+                        ret = jsonReader.Value;
                     break;
                 }
             }
             
-            // A top-level scalar never opens a container, so the reader's last value is returned
-            // instead.
+            // Empty text or a top-level null gives null.
             if (ret == null) {
                 ret = jsonReader.Value;
             }
@@ -155,7 +157,7 @@ public class JSONPlatformHelper
 	
 	public static void DeleteDirectory (string path,bool recursive)
 	{
-	    Directory.Delete (path,true);
+	    Directory.Delete (path,recursive);
     }
 	
 	public static void CreateDirectory(string path)

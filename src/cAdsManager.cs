@@ -110,8 +110,8 @@ public class cAdsManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Polls once per frame until the request finishes or TIME_OUT frames pass. On timeout the
-    /// coroutine exits without touching settings or falling back to prefs.
+    /// Polls once per frame until the request finishes or TIME_OUT frames pass. A timeout falls
+    /// back to prefs like a failed request.
     /// </summary>
     IEnumerator ExecuteRequest(WWW request)
     {
@@ -127,11 +127,10 @@ public class cAdsManager : MonoBehaviour
             {
                 Debug.LogError("ERROR!! Ads settings call timed out");
                 isTimedOut = true;
-                yield break;
+                break;
             }
         }
-        // isTimedOut is always false here, because the timeout branch leaves with yield break. Any
-        // request error falls back to the saved priority list.
+        // A timeout or any request error falls back to the saved priority list.
         if (!isTimedOut && request.error == null)
             SettingsDownloadSuccess(request);
         else
@@ -139,6 +138,7 @@ public class cAdsManager : MonoBehaviour
             Debug.LogError(request.error);
             LoadFromPrefsIfSaved();
         }
+        request.Dispose();
     }
 
     /// <summary>

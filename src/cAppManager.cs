@@ -82,6 +82,7 @@ public static class cAppManager {
 		cAnalyticsInterface.FTUEEndCoinsDropped();
 
 		cMasterPrefs.Instance.CopyTableItemsToPrefsData();
+		cMasterPrefs.Instance.WriteToDisk();
 	}
 	#endregion
 

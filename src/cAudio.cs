@@ -88,7 +88,7 @@ public static class cAudio
 	/// <summary>
 	/// Both lookups require a scene object named "AudioReferences" carrying a pAudioReferences and
 	/// an AudioSource; without it, the first effect played throws. The music methods read
-	/// references without calling this, so PlaySound must have run at least once before them.
+	/// references without calling this, so it must have run before them (the launch calls it).
 	/// </summary>
 	public static void Initialize()
 	{

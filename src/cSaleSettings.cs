@@ -61,7 +61,7 @@ public class cSaleSettings : MonoBehaviour
             {
                 Debug.LogError("ERROR!! Sale settings call timed out");
                 isTimedOut = true;
-                yield break;
+                break;
             }
         }
         if (!isTimedOut && request.error == null)
@@ -71,6 +71,7 @@ public class cSaleSettings : MonoBehaviour
             Debug.LogError(request.error);
             LoadFromPrefsIfSaved();
         }
+        request.Dispose();
     }
 
     private void LoadFromPrefsIfSaved()

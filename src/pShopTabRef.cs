@@ -47,10 +47,11 @@ public class pShopTabRef : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only hides the cut price; priceLbl keeps whatever text was last written to it.
+	/// Hides the cut price and shows the full price again.
 	/// </summary>
 	private void HideCutPrice() {
 		NGUITools.SetActive(cutPrice, false);
+		priceLbl.text = "$" + System.Math.Round(price, 2);
 	}
 
 	/// <summary>

@@ -42,6 +42,14 @@ public class AnalyticsTests
 	}
 
 	[Fact]
+	public void QuestCellPurchaseTryLogsBothEventsUnderTheQuestName()
+	{
+		Reset();
+		cAnalyticsInterface.QuestCellPurchaseTry(3);
+		Assert.Equal(new[] { "Quest:Cell:Purchase:Try", "Quest:Cell:Purchase:Try" }, Names());
+	}
+
+	[Fact]
 	public void PlayAreaEndReportsTheBankRateAndResetsTheCounters()
 	{
 		Reset();

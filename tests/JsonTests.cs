@@ -46,7 +46,10 @@ public class JsonTests
 		JSONPlatformHelper.DeleteFile(copy);
 		Assert.False(JSONPlatformHelper.FileExists(copy));
 		Assert.Equal(new[] { "a", "", "b" }, JSONPlatformHelper.SplitString("a::::b", "::"));
-		JSONPlatformHelper.DeleteDirectory(dir, false);
+		// Only a recursive delete removes a folder that still holds a file.
+		Assert.Throws<IOException>(() => JSONPlatformHelper.DeleteDirectory(dir, false));
+		Assert.True(JSONPlatformHelper.FileExists(file));
+		JSONPlatformHelper.DeleteDirectory(dir, true);
 		Assert.False(JSONPlatformHelper.DirectoryExists(dir));
 	}
 }

@@ -227,6 +227,7 @@ public class ShopTests
 
 		tab.UpdateCell(0.2f, false);
 		Assert.False(tab.cutPrice.activeSelf);
+		Assert.Equal("$4.99", tab.priceLbl.text);
 		Assert.Equal("0% Extra", tab.percentageExtraLabel.text);
 	}
 	#endregion

@@ -102,7 +102,10 @@ public class StartTests
 		Assert.Equal("42", pause.Value["timeSpent"]);
 		Assert.Contains("\"Coins\": 77", File.ReadAllText(Path.Combine(Engine.DataPath, "MasterPrefs.json")));
 
+		// Quitting saves what changed since the pause.
+		cMasterPrefs.Instance.Coins = 78;
 		Engine.Quit();
 		Assert.Equal(new[] { "FTUE:End", "FTUE:End:Coins:Banked", "FTUE:End:Coins:Dropped" }, EventNames().Skip(EventNames().Length - 3));
+		Assert.Contains("\"Coins\": 78", File.ReadAllText(Path.Combine(Engine.DataPath, "MasterPrefs.json")));
 	}
 }

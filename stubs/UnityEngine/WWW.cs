@@ -4,14 +4,16 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public class WWW
+	public class WWW : IDisposable
 	{
 		private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		private readonly Task<HttpResponseMessage> request;
+		private readonly CancellationTokenSource cancel = new CancellationTokenSource();
 		private string body;
 		private string failure;
 
@@ -33,8 +35,8 @@ namespace UnityEngine
 			Uri original = new Uri(url);
 			string local = Engine.ServerUrl + original.PathAndQuery;
 			request = form == null
-				? client.GetAsync(local)
-				: client.PostAsync(local, new FormUrlEncodedContent(form.fields));
+				? client.GetAsync(local, cancel.Token)
+				: client.PostAsync(local, new FormUrlEncodedContent(form.fields), cancel.Token);
 		}
 
 		public bool isDone
@@ -59,6 +61,14 @@ namespace UnityEngine
 				Finish();
 				return body ?? string.Empty;
 			}
+		}
+
+		/// <summary>Stops a request still under way and frees its response.</summary>
+		public void Dispose()
+		{
+			cancel.Cancel();
+			if (request != null && request.IsCompletedSuccessfully)
+				request.Result.Dispose();
 		}
 
 		private void Finish()
