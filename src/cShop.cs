@@ -200,31 +200,31 @@ public static class cShop
 			}
 			else
 			{
-				for (int i = 0; i < Mathf.CeilToInt((float)(refs.coinsTabs.Length / 2)); i++)
+				for (int i = 0; i < Mathf.CeilToInt(refs.coinsTabs.Length / 2); i++)
 				{
 					refs.coinsTabs[i].isSaleEnabled = true;
 					refs.coinsTabs[i].buyBtnValues.isSale = true;
 				}
 
-				for (int i = 0; i <= Mathf.CeilToInt((float)(refs.bucksTabs.Length / 2)); i++)
+				for (int i = 0; i <= Mathf.CeilToInt(refs.bucksTabs.Length / 2); i++)
 				{
 					refs.bucksTabs[i].isSaleEnabled = true;
 					refs.bucksTabs[i].buyBtnValues.isSale = true;
 				}
 
-				for (int i = 0; i < Mathf.CeilToInt((float)(refs.potionsTabs.Length / 2)); i++)
+				for (int i = 0; i < Mathf.CeilToInt(refs.potionsTabs.Length / 2); i++)
 				{
 					refs.potionsTabs[i].isSaleEnabled = true;
 					refs.potionsTabs[i].buyBtnValues.isSale = true;
 				}
 
-				for (int i = 0; i <= Mathf.CeilToInt((float)(refs.TokensTabs.Length / 2)); i++)
+				for (int i = 0; i <= Mathf.CeilToInt(refs.TokensTabs.Length / 2); i++)
 				{
 					refs.TokensTabs[i].isSaleEnabled = true;
 					refs.TokensTabs[i].buyBtnValues.isSale = true;
 				}
 
-				for (int i = 0; i <= Mathf.CeilToInt((float)(refs.goldBarsTabs.Length / 2)); i++)
+				for (int i = 0; i <= Mathf.CeilToInt(refs.goldBarsTabs.Length / 2); i++)
 				{
 					refs.goldBarsTabs[i].isSaleEnabled = true;
 					refs.goldBarsTabs[i].buyBtnValues.isSale = true;
@@ -281,7 +281,7 @@ public static class cShop
 			refs.coinsTabs[i].priceLbl.text = "$" + price.ToString("F2");
 
 			int totalPrice = 50 * (int)Mathf.Ceil(price); // 50
-			float percentageExtra = (float)(refs.coinsTabs[i].Qunatity - totalPrice) / (float)totalPrice * 100f;
+			float percentageExtra = (float)(refs.coinsTabs[i].Qunatity - totalPrice) / totalPrice * 100f;
 			refs.coinsTabs[i].percentageExtraLabel.text = ((int)percentageExtra).ToString() + "% Extra";
 		}
 
@@ -301,7 +301,7 @@ public static class cShop
 			refs.bucksTabs[i].priceLbl.text = "$" + price.ToString("F2");
 
 			int totalPrice = 5 * (int)Mathf.Ceil(price); // 5
-			float percentageExtra = (float)(refs.bucksTabs[i].Qunatity - totalPrice) / (float)totalPrice * 100f;
+			float percentageExtra = (float)(refs.bucksTabs[i].Qunatity - totalPrice) / totalPrice * 100f;
 			refs.bucksTabs[i].percentageExtraLabel.text = ((int)percentageExtra).ToString() + "% Extra";
 		}
 
@@ -321,7 +321,7 @@ public static class cShop
 			refs.TokensTabs[i].priceLbl.text = "$" + price.ToString("F2");
 
 			int totalPrice = 3 * (int)Mathf.Ceil(price); // 3
-			float percentageExtra = (float)(refs.TokensTabs[i].Qunatity - totalPrice) / (float)totalPrice * 100f;
+			float percentageExtra = (float)(refs.TokensTabs[i].Qunatity - totalPrice) / totalPrice * 100f;
 			refs.TokensTabs[i].percentageExtraLabel.text = ((int)percentageExtra).ToString() + "% Extra";
 		}
 
@@ -341,7 +341,7 @@ public static class cShop
 			refs.potionsTabs[i].priceLbl.text = "$" + price.ToString("F2");
 
 			int totalPrice = 1 * (int)Mathf.Ceil(price); // 1
-			float percentageExtra = (float)(refs.potionsTabs[i].Qunatity - totalPrice) / (float)totalPrice * 100f;
+			float percentageExtra = (float)(refs.potionsTabs[i].Qunatity - totalPrice) / totalPrice * 100f;
 			refs.potionsTabs[i].percentageExtraLabel.text = ((int)percentageExtra).ToString() + "% Extra";
 		}
 
@@ -361,27 +361,27 @@ public static class cShop
 			refs.goldBarsTabs[i].priceLbl.text = "$" + price.ToString("F2");
 
 			int totalPrice = 30 * (int)Mathf.Ceil(price); // 30
-			float percentageExtra = (float)(refs.goldBarsTabs[i].Qunatity - totalPrice) / (float)totalPrice * 100f;
+			float percentageExtra = (float)(refs.goldBarsTabs[i].Qunatity - totalPrice) / totalPrice * 100f;
 			refs.goldBarsTabs[i].percentageExtraLabel.text = ((int)percentageExtra).ToString() + "% Extra";
 		}
 	}
 
 	private static void UpdateTabTitlesTextures()
 	{
-		string tt = string.Empty;
-		string tb = string.Empty;
+		string titleSprite = string.Empty;
+		string backSprite = string.Empty;
 
 		switch (cMasterPrefs.Instance.TableId)
 		{
-			case 0: return;
-			case 1: tt = "j_main_title_all_four_tabs_bg"; tb = "back_button_jungle"; break;
+			case gConstants.TableIdOcean: return;
+			case gConstants.TableIdJungle: titleSprite = "j_main_title_all_four_tabs_bg"; backSprite = "back_button_jungle"; break;
 		}
 
 		foreach (GameObject t in refs.tabTitles)
 		{
-			t.GetComponent<UISprite>().spriteName = tt;
+			t.GetComponent<UISprite>().spriteName = titleSprite;
 		}
-		refs.backButton.spriteName = tb;
+		refs.backButton.spriteName = backSprite;
 	}
 
 	public static void SetBundlesData()
@@ -393,7 +393,7 @@ public static class cShop
 			refs.eBundleItemLblBucks.text = "30";
 			refs.eBundleItemLblPotions.text = "6";
 			refs.eBundleItemLblTokens.text = "15";
-			refs.eBundleItemLblPrice.text = "$" + 9.99f.ToString("F2");
+			refs.eBundleItemLblPrice.text = "$" + gConstants.kPidEBundle_price.ToString("F2");
 
 			NGUITools.SetActive(refs.eBundle, true);
 		}
@@ -456,7 +456,6 @@ public static class cShop
 	{
 		currentItemPrice = price;
 		cAnalyticsInterface.BankIAPTry(pid);
-		currentItemPrice = price;
 		currentPid = pid;
 		cHudDialogs.EnableWaiter();
 		MSShopManager.StartPurchase(pid);
@@ -478,7 +477,7 @@ public static class cShop
 	public static void PurchaseFailed(MSShopTranResult result)
 	{
 		cAnalyticsInterface.BankIAPFailed(currentPid);
-		if (result.errorCode == 3)
+		if (result.errorCode == MSShopTranResult.ERROR_GOOGLE_BILLING)
 		{
 			cHudDialogs.ShowGoogleLoginError();
 		}
@@ -496,16 +495,9 @@ public static class cShop
 
 	public static void PurchaseComplete(MSShopTranResult result)
 	{
-		bool resultCheck = Equals(result, null);
-
-		if (resultCheck)
+		if (Equals(result, null))
 		{
-			string errorMessage = string.Empty;
-
-			if (resultCheck)
-				errorMessage = "MSShopTranResult object is null";
-
-			Singleton<cServerController>.Instance.SendBadData(gConstants.ErrorCodes.InAppNullExceptionError, errorMessage);
+			Singleton<cServerController>.Instance.SendBadData(gConstants.ErrorCodes.InAppNullExceptionError, "MSShopTranResult object is null");
 			return;
 		}
 
@@ -517,36 +509,36 @@ public static class cShop
 
 		string transaction = result.productId;
 		cHudDialogs.DisableWaiter();
-		int purchasedQunatComp = 0;
+		int purchasedQuantity = 0;
 		/***************** COINS *****************/
 		if (transaction == productIds[0] || transaction == productIds[5])
 		{
-			purchasedQunatComp = 50;
-			AddCoins(50, (int)Math.Ceiling(0.99f));
+			purchasedQuantity = 50;
+			AddCoins(50, (int)Math.Ceiling(gConstants.kPidCoins_d0_v50_price));
 		}
 		else if (transaction == productIds[1] || transaction == productIds[6])
 		{
-			purchasedQunatComp = 300;
-			AddCoins(300, (int)Math.Ceiling(4.99f));
+			purchasedQuantity = 300;
+			AddCoins(300, (int)Math.Ceiling(gConstants.kPidCoins_d0_v300_price));
 		}
 		else if (transaction == productIds[2] || transaction == productIds[7])
 		{ 
-			purchasedQunatComp = 650;
-			AddCoins(650, (int)Math.Ceiling(9.99f));
+			purchasedQuantity = 650;
+			AddCoins(650, (int)Math.Ceiling(gConstants.kPidCoins_d0_v650_price));
 
 		}
 		else if (transaction == productIds[3] || transaction == productIds[8])
 
 		{
-			purchasedQunatComp = 1500;
-			AddCoins(1500, (int)Math.Ceiling(19.99f));
+			purchasedQuantity = 1500;
+			AddCoins(1500, (int)Math.Ceiling(gConstants.kPidCoins_d0_v1500_price));
 
 		}
 		else if (transaction == productIds[4] || transaction == productIds[9])
 
 		{
-			purchasedQunatComp = 4000;
-			AddCoins(4000, (int)Math.Ceiling(49.99f));
+			purchasedQuantity = 4000;
+			AddCoins(4000, (int)Math.Ceiling(gConstants.kPidCoins_d0_v4000_price));
 			AddPotions(5, 0);
 			AddGoldBars(25, 0);
 		}
@@ -555,77 +547,77 @@ public static class cShop
 
 		else if (transaction == productIds[10] || transaction == productIds[14])
 		{
-			purchasedQunatComp = 200;
-			AddBucks(200, (int)Math.Ceiling(19.99f));
+			purchasedQuantity = 200;
+			AddBucks(200, (int)Math.Ceiling(gConstants.kPidPartyBucks_d0_v200_price));
 			AddPotions(10, 0);
 			AddCoins(250, 0);
 
 		}
 		else if (transaction == productIds[12] || transaction == productIds[16])
 		{
-			purchasedQunatComp = 75;
-			AddBucks(75, (int)Math.Ceiling(9.99f));
+			purchasedQuantity = 75;
+			AddBucks(75, (int)Math.Ceiling(gConstants.kPidPartyBucks_d0_v75_price));
 		}
 		else if (transaction == productIds[11] || transaction == productIds[15])
 		{
-			purchasedQunatComp = 30;
-			AddBucks(30, (int)Math.Ceiling(4.99f));
+			purchasedQuantity = 30;
+			AddBucks(30, (int)Math.Ceiling(gConstants.kPidPartyBucks_d0_v30_price));
 		}
 		else if (transaction == productIds[13])
 		{
-			purchasedQunatComp = 10;
-			AddBucks(10, (int)Math.Ceiling(1.99f));
+			purchasedQuantity = 10;
+			AddBucks(10, (int)Math.Ceiling(gConstants.kPidPartyBucks_d0_v10_price));
 		}
 		/*****************  spin token *****************/
 		else if (transaction == productIds[17] || transaction == productIds[20])
 		{
-			purchasedQunatComp = 100;
-			AddTokens(100, (int)Math.Ceiling(19.99f));
+			purchasedQuantity = 100;
+			AddTokens(100, (int)Math.Ceiling(gConstants.kPidSpinTokens_d0_100_price));
 			AddPotions(5, 0);
 			AddGoldBars(100, 0);
 
 		}
 		else if (transaction == productIds[19] || transaction == productIds[22])
 		{
-			purchasedQunatComp = 35;
-			AddTokens(35, (int)Math.Ceiling(9.99f));
+			purchasedQuantity = 35;
+			AddTokens(35, (int)Math.Ceiling(gConstants.kPidSpinTokens_d0_35_price));
 		}
 		else if (transaction == productIds[18] || transaction == productIds[21])
 		{
-			purchasedQunatComp = 15;
-			AddTokens(15, (int)Math.Ceiling(4.99f));
+			purchasedQuantity = 15;
+			AddTokens(15, (int)Math.Ceiling(gConstants.kPidSpinTokens_d0_15_price));
 		}
 		/*****************  potions   *****************/
 		else if (transaction == productIds[24])
 		{
-			purchasedQunatComp = 1;
-			AddPotions(1, (int)Math.Ceiling(0.99f));
+			purchasedQuantity = 1;
+			AddPotions(1, (int)Math.Ceiling(gConstants.kPidPotions_d0_v1_price));
 		}
 		else if (transaction == productIds[25])
 		{
-			purchasedQunatComp = 4;
-			AddPotions(4, (int)Math.Ceiling(1.99f));
+			purchasedQuantity = 4;
+			AddPotions(4, (int)Math.Ceiling(gConstants.kPidPotions_d0_v4_price));
 		}
 		else if (transaction == productIds[26] || transaction == productIds[27])
 		{
-			purchasedQunatComp = 15;
-			AddPotions(15, (int)Math.Ceiling(4.99f));
+			purchasedQuantity = 15;
+			AddPotions(15, (int)Math.Ceiling(gConstants.kPidPotions_d0_v15_price));
 		}
 		/*****************  gold bars  *****************/
 		else if (transaction == productIds[28] || transaction == productIds[29])
 		{
-			purchasedQunatComp = 200;
-			AddGoldBars(purchasedQunatComp, (int)Math.Ceiling(4.99f));
+			purchasedQuantity = 200;
+			AddGoldBars(purchasedQuantity, (int)Math.Ceiling(gConstants.kPidGoldBars_d0_v200_price));
 		}
 		else if (transaction == productIds[30] || transaction == productIds[31])
 		{
-			purchasedQunatComp = 500;
-			AddGoldBars(purchasedQunatComp, (int)Math.Ceiling(9.99f));
+			purchasedQuantity = 500;
+			AddGoldBars(purchasedQuantity, (int)Math.Ceiling(gConstants.kPidGoldBars_d0_v500_price));
 		}
 		else if (transaction == productIds[32] || transaction == productIds[33])
 		{
-			purchasedQunatComp = 1200;
-			AddGoldBars(purchasedQunatComp, (int)Math.Ceiling(19.99f));
+			purchasedQuantity = 1200;
+			AddGoldBars(purchasedQuantity, (int)Math.Ceiling(gConstants.kPidGoldBars_d0_v1200_price));
 			AddPotions(10, 0);
 			AddTokens(5, 0);
 
@@ -659,7 +651,7 @@ public static class cShop
 		}
 		cMasterPrefs.Instance.WriteToDisk();
 		Singleton<cServerController>.Instance.SetIAPData(transaction);
-		cAnalyticsInterface.BankIAPSuccess(result.productId, currentItemPrice, purchasedQunatComp);
+		cAnalyticsInterface.BankIAPSuccess(result.productId, currentItemPrice, purchasedQuantity);
 		cAudio.PlaySound(cAudio.Sound.coinBuyComplete);
 		RecalculateBundle();
 		RefreshLabels();
@@ -670,7 +662,7 @@ public static class cShop
 	{
 		Debug.Log("Hello i am in purchase complete bundle");
 
-		cData.AddCoins(150);
+		cData.AddCoins(gConstants.kBundleCoins);
 
 		for (int i = 0; i < 2; i++)
 		{
@@ -693,10 +685,10 @@ public static class cShop
 			else
 			{
 				Debug.Log("Hello i am in purchase complete bundle 3");
-				cData.AddDollars(15);
-				cData.AddGoldbars(30);
-				cData.AddPotions(5);
-				cData.AddSpinTokens(8);
+				cData.AddDollars(gConstants.kBundleBucks);
+				cData.AddGoldbars(gConstants.kBundleGoldBars);
+				cData.AddPotions(gConstants.kBundlePotions);
+				cData.AddSpinTokens(gConstants.kBundleTokens);
 				RefreshLabels();
 				return;
 			}
@@ -708,13 +700,11 @@ public static class cShop
 	{
 		Debug.Log("Hello i am in S purchase complete S bundle");
 
-		int goldbarCount = 300;
-		int goldCount = 600;
-		cData.AddGoldbars(goldbarCount);
-		cData.AddCoins(goldCount);
-		cData.AddDollars(50);
-		cData.AddPotions(12);
-		cData.AddSpinTokens(30);
+		cData.AddGoldbars(gConstants.kSBundleGoldBar);
+		cData.AddCoins(gConstants.kSBundleCoins);
+		cData.AddDollars(gConstants.kSBundleBucks);
+		cData.AddPotions(gConstants.kSBundlePotions);
+		cData.AddSpinTokens(gConstants.kSBundleTokens);
 
 		if (cUI.activeId == cUI.UI.shop)
 		{
@@ -742,26 +732,26 @@ public static class cShop
 		if (imgName == "bottom_buck_icon")
 		{
 			type = mBundleItems.ItemType.bucks;
-			quantityFromUI = 15;
+			quantityFromUI = gConstants.kBundleBucks;
 		}
 		else if (imgName == "goldbar_bottom")
 		{
 			type = mBundleItems.ItemType.goldBars;
-			quantityFromUI = 30;
+			quantityFromUI = gConstants.kBundleGoldBars;
 		}
 		else if (imgName == "potion_bottom")
 		{
-			quantityFromUI = 5;
+			quantityFromUI = gConstants.kBundlePotions;
 			type = mBundleItems.ItemType.potion;
 		}
 		else if (imgName == "bottom_token_icon")
 		{
-			quantityFromUI = 8;
+			quantityFromUI = gConstants.kBundleTokens;
 			type = mBundleItems.ItemType.spinToken;
 		}
 		else
 		{
-			quantityFromUI = 8;
+			quantityFromUI = gConstants.kBundleTokens;
 			type = mBundleItems.ItemType.spinToken;
 		}
 		return type;
@@ -791,10 +781,10 @@ public static class cShop
 	{
 		Debug.Log("Hello i am in E purchase complete E bundle");
 
-		cData.AddCoins(300);
-		cData.AddDollars(30);
-		cData.AddPotions(6);
-		cData.AddSpinTokens(15);
+		cData.AddCoins(gConstants.kEBundleCoins);
+		cData.AddDollars(gConstants.kEBundleBucks);
+		cData.AddPotions(gConstants.kEBundlePotions);
+		cData.AddSpinTokens(gConstants.kEBundleTokens);
 
 		if (cUI.activeId == cUI.UI.shop)
 		{
@@ -819,11 +809,11 @@ public static class cShop
 	{
 		Debug.Log("Hello i am in B purchase complete B bundle");
 
-		cData.AddGoldbars(300);
-		cData.AddCoins(600);
-		cData.AddDollars(50);
-		cData.AddPotions(12);
-		cData.AddSpinTokens(30);
+		cData.AddGoldbars(gConstants.kBBundleGoldBar);
+		cData.AddCoins(gConstants.kBBundleCoins);
+		cData.AddDollars(gConstants.kBBundleBucks);
+		cData.AddPotions(gConstants.kBBundlePotions);
+		cData.AddSpinTokens(gConstants.kBBundleTokens);
 
 		if (cUI.activeId == cUI.UI.shop)
 		{
@@ -983,38 +973,38 @@ public static class cShop
 	public static void Buy4000Coins(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[9], 39.99f);
+			Purchase(productIds[9], gConstants.kPidCoins_d20_v4000_price);
 		else
-			Purchase(productIds[4], 49.99f);
+			Purchase(productIds[4], gConstants.kPidCoins_d0_v4000_price);
 	}
 
 	public static void Buy1500Coins(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[8], 15.99f);
+			Purchase(productIds[8], gConstants.kPidCoins_d20_v1500_price);
 		else
-			Purchase(productIds[3], 19.99f);
+			Purchase(productIds[3], gConstants.kPidCoins_d0_v1500_price);
 	}
 
 	public static void Buy650Coins(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[7], 7.99f);
+			Purchase(productIds[7], gConstants.kPidCoins_d20_v650_price);
 		else
-			Purchase(productIds[2], 9.99f);
+			Purchase(productIds[2], gConstants.kPidCoins_d0_v650_price);
 	}
 
 	public static void Buy300Coins(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[6], 3.99f);
+			Purchase(productIds[6], gConstants.kPidCoins_d20_v300_price);
 		else
-			Purchase(productIds[1], 4.99f);
+			Purchase(productIds[1], gConstants.kPidCoins_d0_v300_price);
 	}
 
 	public static void Buy50Coins()
 	{
-		Purchase(productIds[0], 0.99f);
+		Purchase(productIds[0], gConstants.kPidCoins_d0_v50_price);
 	}
 
 	/************************** BUCKS *************************************/
@@ -1022,30 +1012,30 @@ public static class cShop
 	public static void Buy200Bucks(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[14], 15.99f);
+			Purchase(productIds[14], gConstants.kPidPartyBucks_d20_v200_price);
 		else
-			Purchase(productIds[10], 19.99f);
+			Purchase(productIds[10], gConstants.kPidPartyBucks_d0_v200_price);
 	}
 
 	public static void Buy75Bucks(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[16], 7.99f);
+			Purchase(productIds[16], gConstants.kPidPartyBucks_d20_v75_price);
 		else
-			Purchase(productIds[12], 9.99f);
+			Purchase(productIds[12], gConstants.kPidPartyBucks_d0_v75_price);
 	}
 
 	public static void Buy30Bucks(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[15], 3.99f);
+			Purchase(productIds[15], gConstants.kPidPartyBucks_d20_v30_price);
 		else
-			Purchase(productIds[11], 4.99f);
+			Purchase(productIds[11], gConstants.kPidPartyBucks_d0_v30_price);
 	}
 
 	public static void Buy10Bucks()
 	{
-		Purchase(productIds[13], 1.99f);
+		Purchase(productIds[13], gConstants.kPidPartyBucks_d0_v10_price);
 	}
 
 	/************************** TOKENS *************************************/
@@ -1053,35 +1043,35 @@ public static class cShop
 	public static void Buy35Tokens(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[22], 7.99f);
+			Purchase(productIds[22], gConstants.kPidSpinTokens_d20_35_price);
 		else
-			Purchase(productIds[19], 9.99f);
+			Purchase(productIds[19], gConstants.kPidSpinTokens_d0_35_price);
 	}
 
 	public static void Buy15Tokens(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[21], 3.99f);
+			Purchase(productIds[21], gConstants.kPidSpinTokens_d20_15_price);
 		else
-			Purchase(productIds[18], 4.99f);
+			Purchase(productIds[18], gConstants.kPidSpinTokens_d0_15_price);
 	}
 
 	public static void Buy100Tokens(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[20], 15.99f);
+			Purchase(productIds[20], gConstants.kPidSpinTokens_d20_100_price);
 		else
-			Purchase(productIds[17], 19.99f);
+			Purchase(productIds[17], gConstants.kPidSpinTokens_d0_100_price);
 	}
 
 	public static void BuyBronzeKey()
 	{
-		Purchase(productIds[23], 4.99f);
+		Purchase(productIds[23], gConstants.kPidBronzeKey_price);
 	}
 
 	public static void BuyStarterBundle()
 	{
-		Purchase(productIds[37], 9.99f);
+		Purchase(productIds[37], gConstants.kPidStarterPack_price);
 	}
 
 	/************************** POTIONS *************************************/
@@ -1089,21 +1079,21 @@ public static class cShop
 	public static void Buy15Potions(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[27], 3.99f);
+			Purchase(productIds[27], gConstants.kPidPotions_d20_v15_price);
 		else
-			Purchase(productIds[26], 4.99f);
+			Purchase(productIds[26], gConstants.kPidPotions_d0_v15_price);
 	}
 
 	public static void Buy4Potions()
 	{
-		Purchase(productIds[25], 1.99f);
+		Purchase(productIds[25], gConstants.kPidPotions_d0_v4_price);
 	}
 
 	public static void Buy1Potions()
 	{
 		cUI.sender = cUI.UI.potion;
 		cAnalyticsInterface.BankOpen();
-		Purchase(productIds[24], 0.99f);
+		Purchase(productIds[24], gConstants.kPidPotions_d0_v1_price);
 	}
 
 
@@ -1112,25 +1102,25 @@ public static class cShop
 	public static void Buy1200GoldeBars(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[33], 15.99f);
+			Purchase(productIds[33], gConstants.kPidGoldBars_d20_v1200_price);
 		else
-			Purchase(productIds[32], 19.99f);
+			Purchase(productIds[32], gConstants.kPidGoldBars_d0_v1200_price);
 	}
 
 	public static void Buy500GoldeBars(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[31], 7.99f);
+			Purchase(productIds[31], gConstants.kPidGoldBars_d20_v500_price);
 		else
-			Purchase(productIds[30], 9.99f);
+			Purchase(productIds[30], gConstants.kPidGoldBars_d0_v500_price);
 	}
 
 	public static void Buy200GoldeBars(bool isSale)
 	{
 		if (isSale)
-			Purchase(productIds[29], 3.99f);
+			Purchase(productIds[29], gConstants.kPidGoldBars_d20_v200_price);
 		else
-			Purchase(productIds[28], 4.99f);
+			Purchase(productIds[28], gConstants.kPidGoldBars_d0_v200_price);
 	}
 
 	/************************** BUNDLES *************************************/
@@ -1147,7 +1137,7 @@ public static class cShop
 			bundItemArr[1].itemType = bundleItems[1].itemType;
 			bundItemArr[1].value = bundleItems[1].value;
 			gSimulation.bundleItemsInBuyQueue = bundItemArr;
-			Purchase(productIds[34], 4.99f);
+			Purchase(productIds[34], gConstants.kPidIBundle_price);
 		}
 		else
 		{
@@ -1160,12 +1150,12 @@ public static class cShop
 
 	public static void BuyEBundle()
 	{
-		Purchase(productIds[35], 9.99f);
+		Purchase(productIds[35], gConstants.kPidEBundle_price);
 	}
 
 	public static void BuyBBundle()
 	{
-		Purchase(productIds[36], 19.99f);
+		Purchase(productIds[36], gConstants.kPidBBundle_price);
 	}
 
 	public static mBundleItems[] GetBundleType()
