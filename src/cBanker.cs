@@ -19,21 +19,21 @@ public static class cBanker
     public static void TickRegenCounter()
     {
         int hudDisplay = 0;
-        int gameStore = gSimulation.regenTimer;
-        int newStore = cData.DecRegenTimer();
-        if (newStore == gameStore)
+        int oldTimer = gSimulation.regenTimer;
+        int newTimer = cData.DecRegenTimer();
+        if (newTimer == oldTimer)
         {
             return; //exit early if regenTimer didn't decrement
         }
 
         // Shows 1 rather than 0 on the counter while the timer sits at zero.
-        hudDisplay = newStore == 0 ? 1 : newStore;
+        hudDisplay = newTimer == 0 ? 1 : newTimer;
         if (IsUserOnMainScene()) 
         {
             cHud.SetCounterText(hudDisplay);
         }
 
-        if (newStore == 0)
+        if (newTimer == 0)
         {
             if (!regenCollected)
             {
@@ -270,7 +270,7 @@ public static class cBanker
     {
         AddSpecialXP();
 
-        int level = cUpgradesData.GetUpgradeLevel(UpgradeType.Chip, 6);
+        int level = cUpgradesData.GetUpgradeLevel(UpgradeType.Chip, gConstants.kChipTypeComet);
         cTable.SpawnComet(level);
 
         cBlastOuts.CometCoinUp(xRatio, level.ToString());
