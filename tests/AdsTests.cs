@@ -3,7 +3,7 @@ using CoinParty.General;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Rewarded videos, flying box gifts and the need-more-coins dialog (issue 5).</summary>
+/// <summary>Rewarded videos, flying box gifts and the need-more-coins dialog.</summary>
 public class AdsTests
 {
 	private cAdsManager ads;
