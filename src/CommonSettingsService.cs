@@ -16,7 +16,7 @@ public class CommonSettingsService : MonoBehaviour {
     private const string FallBackUrlKey = "url_fallback";
     #endregion
 
-    #region Vaariables
+    #region Variables
     private float timeElapsed;
     private string fallbackUrl;
     #endregion

@@ -19,7 +19,7 @@ public class cSaleSettings : MonoBehaviour
     private const string Key_Is_Weekend_Sale = "is_weekend_sale";
     #endregion
 
-    #region Vaariables
+    #region Variables
 
     private float timeElapsed;
     /// <summary>

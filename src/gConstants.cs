@@ -1634,7 +1634,7 @@ public static class gConstants {
 
 	#region PIDs
 	
-	#region Goolee
+	#region Google
 	/// <summary>
 	/// The pid I bundle.
 	/// </summary>
