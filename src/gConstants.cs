@@ -2784,34 +2784,34 @@ public static class gConstants {
 	/// <summary>
 	/// The color quest page_ default.
 	/// </summary>
-	public static Color ColorQuestPage_Default = new Color ((float)67/(float)255,(float)41/(float)255,(float)18/(float)255);
+	public static Color ColorQuestPage_Default = new Color ((float)67/255,(float)41/255,(float)18/255);
 	/// <summary>
 	/// The color quest page_1.
 	/// </summary>
-	public static Color ColorQuestPage_1 = new Color ((float)27/(float)255,(float)86/(float)255,(float)139/(float)255);
+	public static Color ColorQuestPage_1 = new Color ((float)27/255,(float)86/255,(float)139/255);
 	/// <summary>
 	/// The color quest page_2.
 	/// </summary>
-	public static Color ColorQuestPage_2 = new Color ((float)99/(float)255,(float)27/(float)255,(float)44/(float)255);
+	public static Color ColorQuestPage_2 = new Color ((float)99/255,(float)27/255,(float)44/255);
 	/// <summary>
 	/// The color quest page_3.
 	/// </summary>
-	public static Color ColorQuestPage_3 = new Color ((float)46/(float)255,(float)121/(float)255,(float)0);
+	public static Color ColorQuestPage_3 = new Color ((float)46/255,(float)121/255,0);
 	/// <summary>
 	/// The color quest page_4.
 	/// </summary>
-	public static Color ColorQuestPage_4 = new Color ((float)115/(float)255,(float)69/(float)255,(float)137/(float)255);
+	public static Color ColorQuestPage_4 = new Color ((float)115/255,(float)69/255,(float)137/255);
 	/// <summary>
 	/// The color quest page_5.
 	/// </summary>
-	public static Color ColorQuestPage_5 = new Color ((float)65/(float)255,(float)32/(float)255,(float)0);
+	public static Color ColorQuestPage_5 = new Color ((float)65/255,(float)32/255,0);
 	/// <summary>
 	/// The color quest page_6.
 	/// </summary>
-	public static Color ColorQuestPage_6 = new Color ((float)22/(float)255,(float)105/(float)255,(float)89/(float)255);
+	public static Color ColorQuestPage_6 = new Color ((float)22/255,(float)105/255,(float)89/255);
 	/// <summary>
 	/// The color quest page_7.
 	/// </summary>
-	public static Color ColorQuestPage_7 = new Color ((float)80 / (float)255, (float)91 / (float)255, (float)0 / (float)255);
+	public static Color ColorQuestPage_7 = new Color ((float)80 / 255, (float)91 / 255, (float)0 / 255);
 	
 }
