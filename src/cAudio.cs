@@ -406,8 +406,7 @@ public static class cAudio
         if (isQuestSceneStart)
         {
             StopNormalBgMusic();
-            bool bPlayQuestScenceMusic = cMasterPrefs.Instance.MusicSoundOn;
-            NGUITools.SetActiveSelf(references.BGMusicQuest.gameObject, bPlayQuestScenceMusic);
+            NGUITools.SetActiveSelf(references.BGMusicQuest.gameObject, cMasterPrefs.Instance.MusicSoundOn);
         }
         else
         {
